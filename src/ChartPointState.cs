@@ -1,0 +1,11 @@
+using LiveChartsCore.Kernel;
+using LiveChartsCore.Kernel.Data;
+
+namespace LiveChartsCore.SkiaSharpView.WinUI;
+
+/// <summary>
+/// Empty subclass that exposes the shared base type under this namespace for markup use.
+/// </summary>
+public class ChartPointState : Generators.BaseChartPointState
+{
+}

@@ -1,0 +1,12 @@
+using LiveChartsCore.Kernel;
+using LiveChartsCore.Kernel.Sketches;
+using LiveChartsCore.SkiaSharpView.WinUI.Generator;
+
+namespace LiveChartsCore.SkiaSharpView.WinUI;
+
+/// <summary>
+/// Empty subclass that exposes the shared base type under this namespace for markup use.
+/// </summary>
+public class SharedAxesPair : Generators.BaseSharedAxesPair
+{
+}
