@@ -1,5 +1,4 @@
 using LiveChartsCore.Kernel;
-using LiveChartsCore.Kernel.Data;
 
 namespace LiveChartsCore.SkiaSharpView.WinUI;
 

@@ -1,10 +1,7 @@
 using LiveChartsCore.Kernel;
-using LiveChartsCore.Kernel.Data;
 using LiveChartsCore.Kernel.Providers;
 using LiveChartsCore.Kernel.Sketches;
 using LiveChartsCore.SkiaSharpView;
-using LiveChartsCore.SkiaSharpView.WinUI.Generator;
-using Gen = LiveChartsCore.SkiaSharpView.WinUI.Generator;
 
 namespace LiveChartsCore.SkiaSharpView.WinUI;
 

@@ -1,6 +1,5 @@
 using LiveChartsCore.Kernel;
 using LiveChartsCore.Kernel.Sketches;
-using LiveChartsCore.SkiaSharpView.WinUI.Generator;
 
 namespace LiveChartsCore.SkiaSharpView.WinUI;
 

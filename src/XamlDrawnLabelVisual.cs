@@ -8,22 +8,17 @@ using System.ComponentModel;
 using System.Windows.Input;
 using System;
 using Microsoft.UI.Xaml;
-using WinRT;
 using LiveChartsCore.Drawing;
 using LiveChartsCore.Painting;
 using System.Collections.Generic;
-using Microsoft.UI.Xaml.Data;
 using LiveChartsCore.SkiaSharpView.TypeConverters;
 using LiveChartsCore.SkiaSharpView;
 using LiveChartsCore.SkiaSharpView.VisualElements;
 using LiveChartsCore.Generators;
-using LiveChartsCore.Drawing.Common;
 
 namespace LiveChartsCore.SkiaSharpView.WinUI;
 
 [global::LiveChartsCore.Generators.XamlClassAttribute(typeof(global::LiveChartsCore.SkiaSharpView.VisualElements.DrawnLabelVisual), Map = typeof(LabelGeometry), MapPath = "DrawnLabel" )]
-[global::WinRT.WinRTRuntimeClassNameAttribute("Microsoft.UI.Xaml.IUIElementOverrides")]
-[global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.LiveChartsCore_SkiaSharpView_WinUIVtableClasses.LiveChartsCore_SkiaSharpView_WinUI_XamlStackedAreaSeries_TModel__TVisual__TLabel_WinRTTypeDetails))]
 public class XamlDrawnLabelVisual : FrameworkElement, IChartElement, INotifyPropertyChanged, IInternalInteractable, IXamlWrapper<DrawnLabelVisual>
 {
 	/// <summary>
@@ -389,6 +384,12 @@ public class XamlDrawnLabelVisual : FrameworkElement, IChartElement, INotifyProp
 					case nameof(MaxWidth):
 						DrawnLabel.MaxWidth = (
 							(float?)GetValue(MaxWidthProperty)
+						)!.Value;
+
+						break;
+					case nameof(HasTransform):
+						DrawnLabel.HasTransform = (
+							(bool?)GetValue(HasTransformProperty)
 						)!.Value;
 
 						break;

@@ -29,11 +29,6 @@ public partial class XamlNeedle : FrameworkElement, IChartElement, INotifyProper
     /// </summary>
     private readonly NeedleVisual _baseType = new();
     /// <summary>
-    /// Supplies the default metadata for each dependency property, so markup defaults match those
-    /// of a needle built in code. It is shared by all instances and never drawn.
-    /// </summary>
-    private static readonly NeedleVisual _defaultNeedleVisual = new();
-    /// <summary>
     /// Records which command handlers are already attached to the needle, so each one is subscribed
     /// at most once per instance.
     /// </summary>

@@ -13,6 +13,12 @@ namespace LiveChartsCore.SkiaSharpView.WinUI;
 
 public partial class XamlNeedle
 {
+    /// <summary>
+    /// Supplies the default metadata for each dependency property, so markup defaults match those
+    /// of a needle built in code. It is shared by all instances and never drawn.
+    /// </summary>
+    private static readonly NeedleVisual _defaultNeedleVisual = new();
+
     /// <summary>Identifies the <see cref = "Value" /> Dependency Property.</summary>
     public static readonly DependencyProperty ValueProperty =
         DependencyProperty.Register(nameof(Value), typeof(double), typeof(XamlNeedle),

@@ -16,10 +16,6 @@ using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using LiveChartsCore.SkiaSharpView.TypeConverters;
 using LiveChartsCore.VisualStates;
 using Microsoft.UI.Xaml;
-using SkiaSharp;
-using SkiaSharp.Views.Windows;
-using Microsoft.UI.Xaml.Markup;
-using Microsoft.UI.Xaml.Media;
 
 namespace LiveChartsCore.SkiaSharpView.WinUI;
 

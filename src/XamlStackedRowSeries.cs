@@ -12,13 +12,10 @@ using LiveChartsCore.Measure;
 using LiveChartsCore.VisualStates;
 using LiveChartsCore.Generators;
 using LiveChartsCore.Drawing;
-using LiveChartsCore.Drawing.Geometries;
 using Microsoft.UI.Xaml;
 using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using LiveChartsCore.Painting;
-using LiveChartsCore.Geo;
 using LiveChartsCore.SkiaSharpView.TypeConverters;
-using LiveChartsCore.Motion;
 using System.Linq.Expressions;
 using System.Collections;
 using System.Linq;
@@ -30,8 +27,6 @@ using System.Linq;
 /// <typeparam name="TVisual">The type of the visual point.</typeparam>
 /// <typeparam name="TLabel">The type of the label point.</typeparam>
 [global::LiveChartsCore.Generators.XamlClass(typeof(StackedRowSeries<,,>), TVisual = typeof(RoundedRectangleGeometry))]
-[global::WinRT.WinRTRuntimeClassName("Microsoft.UI.Xaml.IUIElementOverrides")]
-[global::WinRT.WinRTExposedType(typeof(global::WinRT.LiveChartsCore_SkiaSharpView_WinUIVtableClasses.LiveChartsCore_SkiaSharpView_WinUI_XamlStackedAreaSeries_TModel__TVisual__TLabel_WinRTTypeDetails))]
 public class XamlStackedRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, ICartesianSeries, ISeries, IChartElement, INotifyPropertyChanged, IStrokedAndFilled, IErrorSeries, IInternalSeries, IXamlWrapper<StackedRowSeries<TModel, TVisual, TLabel>>
     where TVisual : BoundedDrawnGeometry, new()
     where TLabel : BaseLabelGeometry, new()

@@ -9,8 +9,6 @@ using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Microsoft.UI.Xaml.Media;
-using WinRT;
 using Microsoft.UI.Xaml;
 using LiveChartsCore;
 using LiveChartsCore.Kernel;
@@ -34,8 +32,6 @@ using BaseXamlSeries = global::LiveChartsCore.SkiaSharpView.WinUI.XamlSeries;
 /// event and runs when that event fires.
 /// </summary>
 [global::LiveChartsCore.Generators.XamlClass(typeof(StackedStepAreaSeries<,,>), TVisual = typeof(CircleGeometry))]
-[global::WinRT.WinRTRuntimeClassName("Microsoft.UI.Xaml.IUIElementOverrides")]
-[global::WinRT.WinRTExposedType(typeof(WinRT.LiveChartsCore_SkiaSharpView_WinUIVtableClasses.LiveChartsCore_SkiaSharpView_WinUI_XamlStackedAreaSeries_TModel__TVisual__TLabel_WinRTTypeDetails))]
 public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IStepLineSeries, global::LiveChartsCore.Generators.IXamlWrapper<StackedStepAreaSeries<TModel, TVisual, TLabel>>
     where TVisual : BoundedDrawnGeometry, new() where TLabel : BaseLabelGeometry, new()
 {
