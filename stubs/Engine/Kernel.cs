@@ -9,6 +9,7 @@ using LiveChartsCore.Kernel;
 using LiveChartsCore.Kernel.Events;
 using LiveChartsCore.Kernel.Sketches;
 using LiveChartsCore.Measure;
+using LiveChartsCore.Painting;
 
 namespace LiveChartsCore.Kernel
 {
@@ -135,6 +136,7 @@ namespace LiveChartsCore
         void OnPointerEnter(ChartPoint point);
         void OnPointerLeft(ChartPoint point);
         void OnDataPointerDown(IChartView chart, IEnumerable<ChartPoint> points, LvcPoint pointer);
+        IDrawnElement GetMiniatureGeometry(ChartPoint point);
     }
 }
 
@@ -146,12 +148,19 @@ namespace LiveChartsCore.Kernel.Sketches
     public interface IInternalSeries
     {
         SeriesProperties SeriesProperties { get; set; }
+        string? GetDataLabelText(ChartPoint point);
+        string? GetPrimaryToolTipText(ChartPoint point);
+        string? GetSecondaryToolTipText(ChartPoint point);
+        int GetStackGroup();
+        void RestartAnimations();
+        void SoftDeleteOrDispose(IChartView chart);
     }
 
     public interface ICartesianSeries : ISeries
     {
         Func<ChartPoint, string>? XToolTipLabelFormatter { get; set; }
         Func<ChartPoint, string>? YToolTipLabelFormatter { get; set; }
+        SeriesBounds GetBounds(Chart chart, ICartesianAxis secondaryAxis, ICartesianAxis primaryAxis);
     }
 
     public interface IStrokedAndFilled { }
@@ -160,7 +169,21 @@ namespace LiveChartsCore.Kernel.Sketches
     public interface ILineSeries : ICartesianSeries, IInternalSeries { }
     public interface IStepLineSeries : ICartesianSeries, IInternalSeries { }
     public interface IScatterSeries : ICartesianSeries, IInternalSeries { }
-    public interface IPolarLineSeries : ISeries, IInternalSeries { }
+    public interface IPolarLineSeries : ISeries, IInternalSeries
+    {
+        Paint? Stroke { get; set; }
+        Paint? Fill { get; set; }
+        double GeometrySize { get; set; }
+        int ScalesAngleAt { get; set; }
+        int ScalesRadiusAt { get; set; }
+        double LineSmoothness { get; set; }
+        bool EnableNullSplitting { get; set; }
+        Paint? GeometryFill { get; set; }
+        Paint? GeometryStroke { get; set; }
+        bool IsClosed { get; set; }
+        PolarLabelsPosition DataLabelsPosition { get; set; }
+        SeriesBounds GetBounds(Chart chart, IPolarAxis angleAxis, IPolarAxis radiusAxis);
+    }
 
     public interface IPlane : IChartElement
     {
@@ -171,6 +194,7 @@ namespace LiveChartsCore.Kernel.Sketches
         double MotionMaxLimit { get; }
         Bounds DataBounds { get; }
         Bounds VisibleDataBounds { get; }
+        LvcSize GetPossibleSize(Chart chart);
     }
 
     public interface ICartesianAxis : IPlane
@@ -183,6 +207,14 @@ namespace LiveChartsCore.Kernel.Sketches
         LvcRectangle NameDesiredSize { get; set; }
         void OnMeasureStarted(Chart chart, AxisOrientation orientation);
         void SetLogBase(double newBase);
+        IEnumerable<ICartesianAxis>? SharedWith { get; set; }
+        event Action<Chart, ICartesianAxis>? MeasureStarted;
+        void InvalidateCrosshair(Chart chart, LvcPoint pointerPosition);
+        void ClearCrosshair(Chart chart);
+        LvcSize GetNameLabelSize(Chart chart);
+        AxisLimit GetLimits();
+        void SetLimits(double min, double max, double step, bool propagateShared, bool notify);
+        void Delete(Chart chart);
     }
 
     public interface IPolarAxis : IPlane
