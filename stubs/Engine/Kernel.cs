@@ -33,21 +33,18 @@ namespace LiveChartsCore.Kernel
     public record struct AxisLimit(double Min, double Max);
 
     /// <summary>One data point of a series.</summary>
-    public class ChartPoint(IChartView? chart, ISeries series, int index, object? model, Coordinate coordinate)
+    public class ChartPoint(IChartView? chart, int index, object? model, Coordinate coordinate)
     {
         public IChartView? Chart { get; } = chart;
-        public ISeries Series { get; } = series;
         public int Index { get; } = index;
         public object? Model { get; } = model;
         public Coordinate Coordinate { get; } = coordinate;
     }
 
-    public class ChartPoint<TModel, TVisual, TLabel>(IChartView? chart, ISeries series, int index, TModel model, Coordinate coordinate)
-        : ChartPoint(chart, series, index, model, coordinate)
+    public class ChartPoint<TModel, TVisual, TLabel>(IChartView? chart, int index, TModel model, Coordinate coordinate)
+        : ChartPoint(chart, index, model, coordinate)
     {
         public new TModel Model { get; } = model;
-        public TVisual? Visual { get; set; }
-        public TLabel? Label { get; set; }
     }
 
     public interface IChartElement : INotifyPropertyChanged

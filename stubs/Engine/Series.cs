@@ -71,7 +71,7 @@ namespace LiveChartsCore
                 var coordinate = Mapping is null
                     ? new Coordinate(i, Convert.ToDouble(item, CultureInfo.InvariantCulture))
                     : Mapping((TModel)item!, i);
-                yield return new ChartPoint<TModel, TVisual, TLabel>(chart.View, this, i, (TModel)item!, coordinate);
+                yield return new ChartPoint<TModel, TVisual, TLabel>(chart.View, i, (TModel)item!, coordinate);
             }
         }
 

@@ -5,11 +5,8 @@ namespace Microsoft.UI.Xaml;
 
 public delegate void PropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e);
 
-public sealed class DependencyPropertyChangedEventArgs(DependencyProperty property, object? oldValue, object? newValue)
+public sealed class DependencyPropertyChangedEventArgs : System.EventArgs
 {
-    public DependencyProperty Property { get; } = property;
-    public object? OldValue { get; } = oldValue;
-    public object? NewValue { get; } = newValue;
 }
 
 public class PropertyMetadata(object? defaultValue, PropertyChangedCallback? propertyChangedCallback = null)
@@ -20,21 +17,12 @@ public class PropertyMetadata(object? defaultValue, PropertyChangedCallback? pro
 
 public sealed class DependencyProperty
 {
-    private DependencyProperty(string name, System.Type propertyType, System.Type ownerType, PropertyMetadata? metadata)
-    {
-        Name = name;
-        PropertyType = propertyType;
-        OwnerType = ownerType;
-        Metadata = metadata ?? new PropertyMetadata(null);
-    }
+    private DependencyProperty(PropertyMetadata? metadata) => Metadata = metadata ?? new PropertyMetadata(null);
 
-    public string Name { get; }
-    public System.Type PropertyType { get; }
-    public System.Type OwnerType { get; }
     public PropertyMetadata Metadata { get; }
 
     public static DependencyProperty Register(string name, System.Type propertyType, System.Type ownerType, PropertyMetadata? typeMetadata)
-        => new(name, propertyType, ownerType, typeMetadata);
+        => new(typeMetadata);
 }
 
 public class DependencyObject
@@ -51,6 +39,6 @@ public class DependencyObject
         var old = GetValue(dp);
         _values[dp] = value;
         if (Equals(old, value)) return;
-        dp.Metadata.PropertyChangedCallback?.Invoke(this, new DependencyPropertyChangedEventArgs(dp, old, value));
+        dp.Metadata.PropertyChangedCallback?.Invoke(this, new DependencyPropertyChangedEventArgs());
     }
 }
