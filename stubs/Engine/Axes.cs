@@ -46,8 +46,6 @@ namespace LiveChartsCore
 
     public abstract class CoreAxis<TTextGeometry, TLineGeometry> : CorePlane, ICartesianAxis
     {
-        private double _logBase = 10;
-
         public event Action<Chart, ICartesianAxis>? MeasureStarted;
 
         public Align? LabelsAlignment { get => Get<Align?>(null); set => Set(value); }
@@ -72,6 +70,7 @@ namespace LiveChartsCore
         public bool InLineNamePlacement { get => Get(false); set => Set(value); }
         public IEnumerable<ICartesianAxis>? SharedWith { get => Get<IEnumerable<ICartesianAxis>?>(null); set => Set(value); }
         public AxisOrientation Orientation { get; private set; }
+        public double LogBase { get; private set; } = 10;
         public float Xo { get; set; }
         public float Yo { get; set; }
         public LvcSize Size { get; set; }
@@ -86,7 +85,7 @@ namespace LiveChartsCore
             MeasureStarted?.Invoke(chart, this);
         }
 
-        public void SetLogBase(double newBase) => _logBase = newBase;
+        public void SetLogBase(double newBase) => LogBase = newBase;
         public AxisLimit GetLimits() => new(MinLimit ?? DataBounds.Min, MaxLimit ?? DataBounds.Max);
 
         public void SetLimits(double min, double max, double step, bool propagateShared, bool notify)
