@@ -502,13 +502,13 @@ public class XamlPolarLineSeries<TModel, TVisual, TLabel> : XamlSeries, IPolarLi
     }
 
     /// <summary>
-    /// This member maps to this object's own Name, not to the wrapped series' Name. The public
-    /// SeriesName property is the one forwarded to the wrapped series.
+    /// This member maps to the wrapped series' Name through the public SeriesName property, not to
+    /// this object's own Name.
     /// </summary>
     string ISeries.Name
     {
-        get => Name;
-        set => Name = value;
+        get => SeriesName;
+        set => SeriesName = value;
     }
 
     /// <inheritdoc cref="IChartElement.ChartElementSource" />
@@ -629,6 +629,9 @@ public class XamlPolarLineSeries<TModel, TVisual, TLabel> : XamlSeries, IPolarLi
             case nameof(SeriesName):
                 // The markup name SeriesName lands on the wrapped series' Name.
                 _baseType.Name = (string)GetValue(SeriesNameProperty);
+                break;
+            case nameof(SeriesProperties):
+                ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties)GetValue(SeriesPropertiesProperty);
                 break;
             case nameof(Values):
                 // This is the only case that does not assign directly. The raw object from markup

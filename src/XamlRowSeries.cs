@@ -361,7 +361,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     IEnumerable ISeries.Values { get => ((ISeries)_baseType).Values; set => ((ISeries)_baseType).Values = value; }
 
     /// <inheritdoc cref="ISeries.IBaseSeries.Name"/>
-    string ISeries.Name { get => base.Name; set => base.Name = value; }
+    string ISeries.Name { get => SeriesName; set => SeriesName = value; }
 
     /// <inheritdoc cref="ISeries.IBaseSeries.SeriesId"/>
     int ISeries.SeriesId { get => ((ISeries)_baseType).SeriesId; set => ((ISeries)_baseType).SeriesId = value; }
@@ -739,11 +739,13 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(ClippingMode):
                 ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ClippingMode = (ClipMode)GetValue(ClippingModeProperty);
                 break;
-            // The page-facing SeriesName maps to the engine series' Name. The explicit
-            // ISeries.Name above reads and writes base.Name on the wrapper instead, so the two
-            // names are separate values.
+            // The page-facing SeriesName maps to the engine series' Name, which the explicit
+            // ISeries.Name above reads and writes too.
             case nameof(SeriesName):
                 ((Series<TModel, TVisual, TLabel>)_baseType).Name = (string)GetValue(SeriesNameProperty);
+                break;
+            case nameof(SeriesProperties):
+                ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties)GetValue(SeriesPropertiesProperty);
                 break;
             // Values is the one case that does not assign an engine property here. The raw object
             // from the store, whether it came from a binding or from ValuesTypeConverter, is

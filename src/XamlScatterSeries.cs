@@ -51,10 +51,9 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
 
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
     /// <summary>
-    /// Name through ISeries resolves to the inherited Name member, not to SeriesName, which writes
-    /// the wrapped series' Name.
+    /// Name through ISeries resolves to SeriesName, which writes the wrapped series' Name.
     /// </summary>
-    string ISeries.Name { get => base.Name; set => base.Name = value; }
+    string ISeries.Name { get => SeriesName; set => SeriesName = value; }
 
     /// <summary>
     /// Explicit interface members let chart code that holds this object as an interface work
@@ -1093,6 +1092,9 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 // The case key is the dependency property's name, but the value goes to the
                 // wrapped series' Name.
                 _baseType.Name = (string?)GetValue(SeriesNameProperty);
+                return;
+            case "SeriesProperties":
+                ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties)GetValue(SeriesPropertiesProperty);
                 return;
             case "Values":
                 // The property is registered as object so any value can be supplied. The raw value

@@ -71,10 +71,9 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
         _baseType;
 
     /// <summary>
-    /// ISeries.Name goes to the base class Name, not to the wrapped series. The wrapped series'
-    /// Name is set only through SeriesName.
+    /// ISeries.Name goes through SeriesName to the wrapped series' Name, not to the base class Name.
     /// </summary>
-    string ISeries.Name { get => base.Name; set => base.Name = value; }
+    string ISeries.Name { get => SeriesName; set => SeriesName = value; }
 
     #region dependency properties
 
@@ -1263,9 +1262,12 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
                 _baseType.ClippingMode = (ClipMode)GetValue(ClippingModeProperty);
                 return;
             case nameof(SeriesName):
-                // SeriesName maps onto the wrapped series' Name, which is separate from the Name
-                // this class exposes through ISeries.
+                // SeriesName maps onto the wrapped series' Name, which this class also exposes
+                // through ISeries.
                 _baseType.Name = (string)GetValue(SeriesNameProperty);
+                return;
+            case nameof(SeriesProperties):
+                ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties)GetValue(SeriesPropertiesProperty);
                 return;
             case nameof(Values):
                 // Values is the only setting not assigned directly. The raw object from markup or

@@ -679,7 +679,7 @@ public class XamlStackedRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSer
 
     /// <inheritdoc cref="ISeries.Name"/>
     string ISeries.Name
-        { get => base.Name; set => base.Name = value; }
+        { get => SeriesName; set => SeriesName = value; }
     /// <inheritdoc cref="IChartElement.ChartElementSource"/>
     ChartElement IChartElement.ChartElementSource => ((IChartElement)_baseType).ChartElementSource;
 
@@ -1091,6 +1091,9 @@ public class XamlStackedRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSer
                 // SeriesName has no counterpart of that name on the wrapped series; it is stored
                 // in Name.
                 _baseType.Name = (string?) GetValue(SeriesNameProperty);
+                break;
+            case nameof(SeriesProperties):
+                ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties) GetValue(SeriesPropertiesProperty);
                 break;
             case nameof(Values):
                 // Values is registered as object so markup can supply it through

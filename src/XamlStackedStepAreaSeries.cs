@@ -73,11 +73,10 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     Func<ChartPoint, string> ICartesianSeries.YToolTipLabelFormatter { get => ((ICartesianSeries)_baseType).YToolTipLabelFormatter; set => ((ICartesianSeries)_baseType).YToolTipLabelFormatter = value; }
     SeriesProperties IInternalSeries.SeriesProperties { get => ((IInternalSeries)_baseType).SeriesProperties; set => ((IInternalSeries)_baseType).SeriesProperties = value; }
     /// <summary>
-    /// Unlike the other interface members, ISeries.Name maps to the element's own Name from the
-    /// base class, not to the engine series' Name. The engine's name is exposed as SeriesName
-    /// instead.
+    /// ISeries.Name maps to the engine series' Name through SeriesName, not to the element's own
+    /// Name from the base class.
     /// </summary>
-    string ISeries.Name { get => base.Name; set => base.Name = value; }
+    string ISeries.Name { get => SeriesName; set => SeriesName = value; }
     global::System.Collections.IEnumerable ISeries.Values { get => ((ISeries)_baseType).Values; set => ((ISeries)_baseType).Values = value; }
     int ISeries.SeriesId { get => ((ISeries)_baseType).SeriesId; set => ((ISeries)_baseType).SeriesId = value; }
     bool ISeries.RequiresFindClosestOnPointerDown => ((ISeries)_baseType).RequiresFindClosestOnPointerDown;
@@ -873,6 +872,9 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 break;
             case nameof(SeriesName):
                 ((Series<TModel, TVisual, TLabel>)_baseType).Name = (string)GetValue(SeriesNameProperty);
+                break;
+            case nameof(SeriesProperties):
+                ((IInternalSeries)_baseType).SeriesProperties = (LiveChartsCore.Kernel.SeriesProperties)GetValue(SeriesPropertiesProperty);
                 break;
             // Values is the only case not assigned with a cast. The raw object, whatever the
             // converter or binding produced, is passed to ValuesMap.

@@ -657,7 +657,7 @@ public class XamlStepLineSeries<TModel, TVisual, TLabel>
     #endregion
 
     /// <inheritdoc cref="ISeries.Name" />
-    string? ISeries.Name { get => base.Name; set => base.Name = value; }
+    string? ISeries.Name { get => SeriesName; set => SeriesName = value; }
 
     /// <inheritdoc cref="XamlSeries.WrappedSeries" />
     protected override ISeries WrappedSeries => _baseType;
@@ -1099,6 +1099,7 @@ public class XamlStepLineSeries<TModel, TVisual, TLabel>
             case nameof(ClippingMode): _baseType.ClippingMode = (ClipMode)GetValue(ClippingModeProperty); break;
             // SeriesName is stored as the inner series' Name, not as this element's own Name.
             case nameof(SeriesName): _baseType.Name = (string?)GetValue(SeriesNameProperty); break;
+            case nameof(SeriesProperties): ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties)GetValue(SeriesPropertiesProperty); break;
             // Values is not assigned directly but passed to ValuesMap. The null-forgiving operator
             // only silences the compiler, so clearing the property still passes null.
             case nameof(Values): ValuesMap(GetValue(ValuesProperty)!); break;

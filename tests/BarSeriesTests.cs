@@ -27,14 +27,17 @@ public class BarSeriesTests
         var values = new[] { 2d, 5d, 3d };
         var series = new Row
         {
-            Values = values, SeriesName = "Sales", Fill = fill, MaxBarWidth = 40, Rx = 4,
+            Values = values, SeriesName = "Sales", Fill = fill, MaxBarWidth = 40, Rx = 4, SeriesProperties = SeriesProperties.Bar,
             DataLabelsPadding = new Padding(1, 2, 3, 4), DataLabelsFormatter = p => $"{p.Coordinate.PrimaryValue:0.0}"
         };
 
         var engine = ((IXamlWrapper<RowSeries<double, RoundedRectangleGeometry, LabelGeometry>>)series).WrappedObject;
-        Assert.Equal(("Sales", 40d, 4d), (engine.Name, engine.MaxBarWidth, engine.Rx));
+        Assert.Equal(("Sales", 40d, 4d, SeriesProperties.Bar), (engine.Name, engine.MaxBarWidth, engine.Rx, engine.SeriesProperties));
+        Assert.Equal("Sales", ((ISeries)series).Name);
         Assert.Same(fill, engine.Fill);
         Assert.Equal(("Sales", 40d, new Padding(1, 2, 3, 4)), (series.SeriesName, series.MaxBarWidth, series.DataLabelsPadding));
+        ((ISeries)series).Name = "Revenue";
+        Assert.Equal("Revenue", engine.Name);
 
         var points = ((ISeries)series).Fetch(new Chart(_view)).ToList();
         Assert.Same(values, ((ISeries)series).Values);
@@ -49,12 +52,14 @@ public class BarSeriesTests
         var values = new List<int> { 4, 1 };
         var series = new XamlStackedRowSeries<int, RoundedRectangleGeometry, LabelGeometry>
         {
-            Values = values, StackGroup = 2, Stroke = stroke, Ry = 3, IgnoresBarPosition = true, ShowError = true,
+            Values = values, SeriesName = "Stack", StackGroup = 2, Stroke = stroke, Ry = 3, IgnoresBarPosition = true, ShowError = true,
+            SeriesProperties = SeriesProperties.Stacked,
             YToolTipLabelFormatter = p => $"y{p.Coordinate.PrimaryValue}"
         };
 
         var engine = ((IXamlWrapper<StackedRowSeries<int, RoundedRectangleGeometry, LabelGeometry>>)series).WrappedObject;
-        Assert.Equal((2, 3d, true, true), (engine.StackGroup, engine.Ry, engine.IgnoresBarPosition, engine.ShowError));
+        Assert.Equal((2, 3d, true, true, SeriesProperties.Stacked), (engine.StackGroup, engine.Ry, engine.IgnoresBarPosition, engine.ShowError, engine.SeriesProperties));
+        Assert.Equal("Stack", ((ISeries)series).Name);
         Assert.Same(stroke, series.Stroke);
         Assert.Equal(2, series.GetStackGroup());
 
