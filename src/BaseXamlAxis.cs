@@ -350,21 +350,21 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     /// Hands out the engine axis itself. Changes made through it skip the dependency properties, so
     /// GetValue can then disagree with the public getters, which read the engine.
     /// </summary>
-    Axis IXamlWrapper<Axis>.WrappedObject => (Axis)_baseType;
+    Axis IXamlWrapper<Axis>.WrappedObject => _baseType;
     /// <summary>
     /// Holds the names of command properties whose engine event is already subscribed, keeping one
     /// handler per event per element however often the command is rebound.
     /// </summary>
     private HashSet<string> _setCommands = new();
 
-    // ICartesianAxix properties Implementation
+    // ICartesianAxis properties implementation
 
     string IPlane.Name
     {
         // Implemented explicitly because FrameworkElement already has a Name member. AxisName is
         // the public route to the engine's axis name.
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Name;
-        set => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Name = value;
+        get => _baseType.Name;
+        set => _baseType.Name = value;
     }
     /// <summary>
     /// Writes go straight to the engine, and MinLimitProperty keeps its last set value. If the
@@ -373,13 +373,13 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     /// </summary>
     double? IPlane.MinLimit
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinLimit;
-        set => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinLimit = value;
+        get => _baseType.MinLimit;
+        set => _baseType.MinLimit = value;
     }
     double? IPlane.MaxLimit
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MaxLimit;
-        set => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MaxLimit = value;
+        get => _baseType.MaxLimit;
+        set => _baseType.MaxLimit = value;
     }
     /// <summary>
     /// Unboxes to double?: a boxed 5.0 gives 5.0, and null gives null. A boxed value of another
@@ -387,11 +387,11 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     /// </summary>
     private void MinLimitMap(object? value)
     {
-        ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinLimit = (double?)value;
+        _baseType.MinLimit = (double?)value;
     }
     private void MaxLimitMap(object? value)
     {
-        ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MaxLimit = (double?)value;
+        _baseType.MaxLimit = (double?)value;
     }
     /// <summary>
     /// These layout values are relayed to the engine axis in both directions; this element stores
@@ -399,36 +399,36 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     /// </summary>
     float ICartesianAxis.Xo
     {
-        get => ((ICartesianAxis)(object)_baseType).Xo;
-        set => ((ICartesianAxis)(object)_baseType).Xo = value;
+        get => ((ICartesianAxis)_baseType).Xo;
+        set => ((ICartesianAxis)_baseType).Xo = value;
     }
     float ICartesianAxis.Yo
     {
-        get => ((ICartesianAxis)(object)_baseType).Yo;
-        set => ((ICartesianAxis)(object)_baseType).Yo = value;
+        get => ((ICartesianAxis)_baseType).Yo;
+        set => ((ICartesianAxis)_baseType).Yo = value;
     }
     LvcSize ICartesianAxis.Size
     {
-        get => ((ICartesianAxis)(object)_baseType).Size;
-        set => ((ICartesianAxis)(object)_baseType).Size = value;
+        get => ((ICartesianAxis)_baseType).Size;
+        set => ((ICartesianAxis)_baseType).Size = value;
     }
     LvcRectangle ICartesianAxis.LabelsDesiredSize
     {
-        get => ((ICartesianAxis)(object)_baseType).LabelsDesiredSize;
-        set => ((ICartesianAxis)(object)_baseType).LabelsDesiredSize = value;
+        get => ((ICartesianAxis)_baseType).LabelsDesiredSize;
+        set => ((ICartesianAxis)_baseType).LabelsDesiredSize = value;
     }
-    LvcSize ICartesianAxis.PossibleMaxLabelSize => ((ICartesianAxis)(object)_baseType).PossibleMaxLabelSize;
+    LvcSize ICartesianAxis.PossibleMaxLabelSize => ((ICartesianAxis)_baseType).PossibleMaxLabelSize;
     LvcRectangle ICartesianAxis.NameDesiredSize
     {
-        get => ((ICartesianAxis)(object)_baseType).NameDesiredSize;
-        set => ((ICartesianAxis)(object)_baseType).NameDesiredSize = value;
+        get => ((ICartesianAxis)_baseType).NameDesiredSize;
+        set => ((ICartesianAxis)_baseType).NameDesiredSize = value;
     }
-    public Bounds DataBounds => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).DataBounds;
-    public Bounds VisibleDataBounds => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).VisibleDataBounds;
-    double IPlane.MotionMinLimit => ((IPlane)(object)_baseType).MotionMinLimit;
-    double IPlane.MotionMaxLimit => ((IPlane)(object)_baseType).MotionMaxLimit;
-    public AxisOrientation Orientation => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Orientation;
-    ChartElement IChartElement.ChartElementSource => ((IChartElement)(object)_baseType).ChartElementSource;
+    public Bounds DataBounds => _baseType.DataBounds;
+    public Bounds VisibleDataBounds => _baseType.VisibleDataBounds;
+    double IPlane.MotionMinLimit => ((IPlane)_baseType).MotionMinLimit;
+    double IPlane.MotionMaxLimit => ((IPlane)_baseType).MotionMaxLimit;
+    public AxisOrientation Orientation => _baseType.Orientation;
+    ChartElement IChartElement.ChartElementSource => ((IChartElement)_baseType).ChartElementSource;
 
     // ICartesianAxis Props
 
@@ -438,7 +438,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
         // Getters read the engine axis, not GetValue, so they reflect changes the engine holds
         // that never went through a dependency property, such as writes through IPlane.MinLimit or
         // IPlane.MaxLimit.
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Name;
+        get => _baseType.Name;
         // Setters only store the dependency value; the registered callback then copies it to the
         // engine, so a binding and a direct set take the same path.
         set => SetValue(AxisNameProperty, value);
@@ -447,7 +447,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.NameTextSize" />
     public double NameTextSize
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).NameTextSize;
+        get => _baseType.NameTextSize;
         set => SetValue(NameTextSizeProperty, value);
     }
 
@@ -455,14 +455,14 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [System.ComponentModel.TypeConverter(typeof(PaddingTypeConverter))]
     public Padding NamePadding
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).NamePadding;
+        get => _baseType.NamePadding;
         set => SetValue(NamePaddingProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.LabelsAlignment" />
     public Align? LabelsAlignment
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsAlignment;
+        get => _baseType.LabelsAlignment;
         set => SetValue(LabelsAlignmentProperty, value);
     }
 
@@ -470,84 +470,84 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [System.ComponentModel.TypeConverter(typeof(PaddingTypeConverter))]
     public Padding Padding
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Padding;
+        get => _baseType.Padding;
         set => SetValue(PaddingProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.LabelsDensity" />
     public float LabelsDensity
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsDensity;
+        get => _baseType.LabelsDensity;
         set => SetValue(LabelsDensityProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.Labeler" />
     public Func<double, string>? Labeler
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Labeler;
+        get => _baseType.Labeler;
         set => SetValue(LabelerProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.MinStep" />
     public double MinStep
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinStep;
+        get => _baseType.MinStep;
         set => SetValue(MinStepProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.ForceStepToMin" />
     public bool ForceStepToMin
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ForceStepToMin;
+        get => _baseType.ForceStepToMin;
         set => SetValue(ForceStepToMinProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.MinSeparators" />
     public int MinSeparators
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinSeparators;
+        get => _baseType.MinSeparators;
         set => SetValue(MinSeparatorsProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.MinLimit" />
     public double? MinLimit
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinLimit;
+        get => _baseType.MinLimit;
         set => SetValue(MinLimitProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.MaxLimit" />
     public double? MaxLimit
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MaxLimit;
+        get => _baseType.MaxLimit;
         set => SetValue(MaxLimitProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.UnitWidth" />
     public double UnitWidth
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).UnitWidth;
+        get => _baseType.UnitWidth;
         set => SetValue(UnitWidthProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.Position" />
     public AxisPosition Position
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Position;
+        get => _baseType.Position;
         set => SetValue(PositionProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.LabelsRotation" />
     public double LabelsRotation
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsRotation;
+        get => _baseType.LabelsRotation;
         set => SetValue(LabelsRotationProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.TextSize" />
     public double TextSize
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).TextSize;
+        get => _baseType.TextSize;
         set => SetValue(TextSizeProperty, value);
     }
 
@@ -555,14 +555,14 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(StringArrayTypeConverter))]
     public IList<string>? Labels
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Labels;
+        get => _baseType.Labels;
         set => SetValue(LabelsProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.ShowSeparatorLines" />
     public bool ShowSeparatorLines
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ShowSeparatorLines;
+        get => _baseType.ShowSeparatorLines;
         set => SetValue(ShowSeparatorLinesProperty, value);
     }
 
@@ -570,27 +570,27 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(StringToDoubleArrayTypeConverter))]
     public IEnumerable<double>? CustomSeparators
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CustomSeparators;
+        get => _baseType.CustomSeparators;
         set => SetValue(CustomSeparatorsProperty, value);
     }
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.IsInverted" />
     public bool IsInverted
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).IsInverted;
+        get => _baseType.IsInverted;
         set => SetValue(IsInvertedProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.SeparatorsAtCenter" />
     public bool SeparatorsAtCenter
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SeparatorsAtCenter;
+        get => _baseType.SeparatorsAtCenter;
         set => SetValue(SeparatorsAtCenterProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.TicksAtCenter" />
     public bool TicksAtCenter
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).TicksAtCenter;
+        get => _baseType.TicksAtCenter;
         set => SetValue(TicksAtCenterProperty, value);
     }
 
@@ -598,7 +598,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? NamePaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).NamePaint;
+        get => _baseType.NamePaint;
         set => SetValue(NamePaintProperty, value);
     }
 
@@ -606,7 +606,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? LabelsPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsPaint;
+        get => _baseType.LabelsPaint;
         set => SetValue(LabelsPaintProperty, value);
     }
 
@@ -614,7 +614,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? SeparatorsPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SeparatorsPaint;
+        get => _baseType.SeparatorsPaint;
         set => SetValue(SeparatorsPaintProperty, value);
     }
 
@@ -622,21 +622,21 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? SubseparatorsPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SubseparatorsPaint;
+        get => _baseType.SubseparatorsPaint;
         set => SetValue(SubseparatorsPaintProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.SubseparatorsCount" />
     public int SubseparatorsCount
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SubseparatorsCount;
+        get => _baseType.SubseparatorsCount;
         set => SetValue(SubseparatorsCountProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.DrawTicksPath" />
     public bool DrawTicksPath
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).DrawTicksPath;
+        get => _baseType.DrawTicksPath;
         set => SetValue(DrawTicksPathProperty, value);
     }
 
@@ -644,7 +644,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? TicksPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).TicksPaint;
+        get => _baseType.TicksPaint;
         set => SetValue(TicksPaintProperty, value);
     }
 
@@ -652,7 +652,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? SubticksPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SubticksPaint;
+        get => _baseType.SubticksPaint;
         set => SetValue(SubticksPaintProperty, value);
     }
 
@@ -660,7 +660,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? ZeroPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ZeroPaint;
+        get => _baseType.ZeroPaint;
         set => SetValue(ZeroPaintProperty, value);
     }
 
@@ -668,7 +668,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? CrosshairPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairPaint;
+        get => _baseType.CrosshairPaint;
         set => SetValue(CrosshairPaintProperty, value);
     }
 
@@ -676,7 +676,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToPaintTypeConverter))]
     public Paint? CrosshairLabelsPaint
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairLabelsPaint;
+        get => _baseType.CrosshairLabelsPaint;
         set => SetValue(CrosshairLabelsPaintProperty, value);
     }
 
@@ -684,7 +684,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(HexToLvcColorTypeConverter))]
     public LvcColor? CrosshairLabelsBackground
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairLabelsBackground;
+        get => _baseType.CrosshairLabelsBackground;
         set => SetValue(CrosshairLabelsBackgroundProperty, value);
     }
 
@@ -692,56 +692,56 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     [TypeConverter(typeof(PaddingTypeConverter))]
     public Padding CrosshairPadding
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairPadding;
+        get => _baseType.CrosshairPadding;
         set => SetValue(CrosshairPaddingProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.CrosshairSnapEnabled" />
     public bool CrosshairSnapEnabled
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairSnapEnabled;
+        get => _baseType.CrosshairSnapEnabled;
         set => SetValue(CrosshairSnapEnabledProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.AnimationsSpeed" />
     public TimeSpan? AnimationsSpeed
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).AnimationsSpeed;
+        get => _baseType.AnimationsSpeed;
         set => SetValue(AnimationsSpeedProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.EasingFunction" />
     public Func<float, float>? EasingFunction
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).EasingFunction;
+        get => _baseType.EasingFunction;
         set => SetValue(EasingFunctionProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.MinZoomDelta" />
     public double? MinZoomDelta
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinZoomDelta;
+        get => _baseType.MinZoomDelta;
         set => SetValue(MinZoomDeltaProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.BouncingDistance" />
     public double BouncingDistance
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).BouncingDistance;
+        get => _baseType.BouncingDistance;
         set => SetValue(BouncingDistanceProperty, value);
     }
 
     /// <inheritdoc cref="CoreAxis{TDrawingContext, TLineGeometry}.InLineNamePlacement" />
     public bool InLineNamePlacement
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).InLineNamePlacement;
+        get => _baseType.InLineNamePlacement;
         set => SetValue(InLineNamePlacementProperty, value);
     }
 
     /// <inheritdoc cref="ICartesianAxis.SharedWith" />
     public IEnumerable<ICartesianAxis>? SharedWith
     {
-        get => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SharedWith;
+        get => _baseType.SharedWith;
         set => SetValue(SharedWithProperty, value);
     }
 
@@ -751,25 +751,25 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
         // This hides FrameworkElement.Tag, and TagProperty hides the base TagProperty. Code
         // holding the element as a FrameworkElement reads and writes the base Tag, which never
         // reaches the engine.
-        get => ((ChartElement)(object)_baseType).Tag;
+        get => _baseType.Tag;
         set => SetValue(TagProperty, value);
     }
 
     /// <inheritdoc cref="IChartElement.IsVisible" />
     public bool IsVisible
     {
-        get => ((ChartElement)(object)_baseType).IsVisible;
+        get => _baseType.IsVisible;
         set => SetValue(IsVisibleProperty, value);
     }
 
     void ICartesianAxis.OnMeasureStarted(Chart chart, AxisOrientation orientation)
     {
-        ((ICartesianAxis)(object)_baseType).OnMeasureStarted(chart, orientation);
+        ((ICartesianAxis)_baseType).OnMeasureStarted(chart, orientation);
     }
 
     void ICartesianAxis.SetLogBase(double newBase)
     {
-        ((ICartesianAxis)(object)_baseType).SetLogBase(newBase);
+        ((ICartesianAxis)_baseType).SetLogBase(newBase);
     }
 
     /// <inheritdoc cref="ICartesianAxis.MeasureStarted" />
@@ -777,8 +777,8 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     {
         // Handlers are attached to the engine axis, and this element keeps no list of them.
         // Removal needs the same delegate instance that was added.
-        add => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MeasureStarted += value;
-        remove => ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MeasureStarted -= value;
+        add => _baseType.MeasureStarted += value;
+        remove => _baseType.MeasureStarted -= value;
     }
 
     /// <inheritdoc cref="ICartesianAxis.MeasureStarted" />
@@ -793,8 +793,8 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     public event PropertyChangedEventHandler PropertyChanged
     {
         // Forwarded the same way as MeasureStarted; handlers live on the engine element.
-        add => ((ChartElement)(object)_baseType).PropertyChanged += value;
-        remove => ((ChartElement)(object)_baseType).PropertyChanged -= value;
+        add => _baseType.PropertyChanged += value;
+        remove => _baseType.PropertyChanged -= value;
     }
     /// <inheritdoc cref="IChartElement.PropertyChanged" />
     public ICommand PropertyChangedCommand
@@ -806,62 +806,62 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     /// <inheritdoc cref="IChartElement.Invalidate(Chart)" />
     public void Invalidate(Chart chart)
     {
-        ((ChartElement)(object)_baseType).Invalidate(chart);
+        _baseType.Invalidate(chart);
     }
 
     /// <inheritdoc cref="ICartesianAxis.InvalidateCrosshair(Chart, LvcPoint)" />
     public void InvalidateCrosshair(Chart chart, LvcPoint pointerPosition)
     {
-        ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).InvalidateCrosshair(chart, pointerPosition);
+        _baseType.InvalidateCrosshair(chart, pointerPosition);
     }
 
     /// <inheritdoc cref="ICartesianAxis.ClearCrosshair(Chart)" />
     public void ClearCrosshair(Chart chart)
     {
-        ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ClearCrosshair(chart);
+        _baseType.ClearCrosshair(chart);
     }
 
     /// <inheritdoc cref="ICartesianAxis.GetNameLabelSize(Chart)" />
     public LvcSize GetNameLabelSize(Chart chart)
     {
-        return ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).GetNameLabelSize(chart);
+        return _baseType.GetNameLabelSize(chart);
     }
 
     /// <inheritdoc cref="IPlane.GetPossibleSize(Chart)" />
     public LvcSize GetPossibleSize(Chart chart)
     {
-        return ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).GetPossibleSize(chart);
+        return _baseType.GetPossibleSize(chart);
     }
 
     /// <inheritdoc cref="ICartesianAxis.GetLimits" />
     public AxisLimit GetLimits()
     {
-        return ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).GetLimits();
+        return _baseType.GetLimits();
     }
 
     /// <inheritdoc cref="ICartesianAxis.SetLimits(double, double, double, bool, bool)" />
     public void SetLimits(double min, double max, double step, bool propagateShared, bool notify)
     {
-        ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SetLimits(
+        _baseType.SetLimits(
             min, max, step, propagateShared, notify);
     }
 
     /// <inheritdoc cref="IChartElement.RemoveFromUI(Chart)" />
     public void RemoveFromUI(Chart chart)
     {
-        ((ChartElement)(object)_baseType).RemoveFromUI(chart);
+        _baseType.RemoveFromUI(chart);
     }
 
     /// <inheritdoc cref="ICartesianAxis.Delete(Chart)" />
     public void Delete(Chart chart)
     {
-        ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Delete(chart);
+        _baseType.Delete(chart);
     }
 
     /// <inheritdoc cref="ICartesianAxis.RemoveOldPaints(IChartView)" />
     public void RemoveOldPaints(IChartView chart)
     {
-        ((ChartElement)(object)_baseType).RemoveOldPaints(chart);
+        _baseType.RemoveOldPaints(chart);
     }
 
     /// <summary>
@@ -875,43 +875,43 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
         switch (propertyName)
         {
             case "AxisName":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Name = (string)GetValue(AxisNameProperty);
+                _baseType.Name = (string)GetValue(AxisNameProperty);
                 return;
 
             case "NameTextSize":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).NameTextSize = (double)GetValue(NameTextSizeProperty);
+                _baseType.NameTextSize = (double)GetValue(NameTextSizeProperty);
                 return;
 
             case "NamePadding":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).NamePadding = (Padding)GetValue(NamePaddingProperty);
+                _baseType.NamePadding = (Padding)GetValue(NamePaddingProperty);
                 return;
 
             case "LabelsAlignment":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsAlignment = (Align?)GetValue(LabelsAlignmentProperty);
+                _baseType.LabelsAlignment = (Align?)GetValue(LabelsAlignmentProperty);
                 return;
 
             case "Padding":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Padding = (Padding)GetValue(PaddingProperty);
+                _baseType.Padding = (Padding)GetValue(PaddingProperty);
                 return;
 
             case "LabelsDensity":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsDensity = (float)GetValue(LabelsDensityProperty);
+                _baseType.LabelsDensity = (float)GetValue(LabelsDensityProperty);
                 return;
 
             case "Labeler":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Labeler = (Func<double, string>)GetValue(LabelerProperty);
+                _baseType.Labeler = (Func<double, string>)GetValue(LabelerProperty);
                 return;
 
             case "MinStep":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinStep = (double)GetValue(MinStepProperty);
+                _baseType.MinStep = (double)GetValue(MinStepProperty);
                 return;
 
             case "ForceStepToMin":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ForceStepToMin = (bool)GetValue(ForceStepToMinProperty);
+                _baseType.ForceStepToMin = (bool)GetValue(ForceStepToMinProperty);
                 return;
 
             case "MinSeparators":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinSeparators = (int)GetValue(MinSeparatorsProperty);
+                _baseType.MinSeparators = (int)GetValue(MinSeparatorsProperty);
                 return;
 
             // Routed through MinLimitMap so this path and the generator's property-change map
@@ -925,131 +925,131 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
                 return;
 
             case "UnitWidth":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).UnitWidth = (double)GetValue(UnitWidthProperty);
+                _baseType.UnitWidth = (double)GetValue(UnitWidthProperty);
                 return;
 
             case "Position":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Position = (AxisPosition)GetValue(PositionProperty);
+                _baseType.Position = (AxisPosition)GetValue(PositionProperty);
                 return;
 
             case "LabelsRotation":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsRotation = (double)GetValue(LabelsRotationProperty);
+                _baseType.LabelsRotation = (double)GetValue(LabelsRotationProperty);
                 return;
 
             case "TextSize":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).TextSize = (double)GetValue(TextSizeProperty);
+                _baseType.TextSize = (double)GetValue(TextSizeProperty);
                 return;
 
             case "Labels":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).Labels = (IList<string>?)GetValue(LabelsProperty);
+                _baseType.Labels = (IList<string>?)GetValue(LabelsProperty);
                 return;
 
             case "ShowSeparatorLines":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ShowSeparatorLines = (bool)GetValue(ShowSeparatorLinesProperty);
+                _baseType.ShowSeparatorLines = (bool)GetValue(ShowSeparatorLinesProperty);
                 return;
 
             case "CustomSeparators":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CustomSeparators = (IEnumerable<double>?)GetValue(CustomSeparatorsProperty);
+                _baseType.CustomSeparators = (IEnumerable<double>?)GetValue(CustomSeparatorsProperty);
                 return;
 
             case "IsInverted":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).IsInverted = (bool)GetValue(IsInvertedProperty);
+                _baseType.IsInverted = (bool)GetValue(IsInvertedProperty);
                 return;
 
             case "SeparatorsAtCenter":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SeparatorsAtCenter = (bool)GetValue(SeparatorsAtCenterProperty);
+                _baseType.SeparatorsAtCenter = (bool)GetValue(SeparatorsAtCenterProperty);
                 return;
 
             case "TicksAtCenter":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).TicksAtCenter = (bool)GetValue(TicksAtCenterProperty);
+                _baseType.TicksAtCenter = (bool)GetValue(TicksAtCenterProperty);
                 return;
 
             case "NamePaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).NamePaint = (Paint?)GetValue(NamePaintProperty);
+                _baseType.NamePaint = (Paint?)GetValue(NamePaintProperty);
                 return;
 
             case "LabelsPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).LabelsPaint = (Paint?)GetValue(LabelsPaintProperty);
+                _baseType.LabelsPaint = (Paint?)GetValue(LabelsPaintProperty);
                 return;
 
             case "SeparatorsPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SeparatorsPaint = (Paint?)GetValue(SeparatorsPaintProperty);
+                _baseType.SeparatorsPaint = (Paint?)GetValue(SeparatorsPaintProperty);
                 return;
 
             case "SubseparatorsPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SubseparatorsPaint = (Paint?)GetValue(SubseparatorsPaintProperty);
+                _baseType.SubseparatorsPaint = (Paint?)GetValue(SubseparatorsPaintProperty);
                 return;
 
             case "SubseparatorsCount":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SubseparatorsCount = (int)GetValue(SubseparatorsCountProperty);
+                _baseType.SubseparatorsCount = (int)GetValue(SubseparatorsCountProperty);
                 return;
 
             case "DrawTicksPath":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).DrawTicksPath = (bool)GetValue(DrawTicksPathProperty);
+                _baseType.DrawTicksPath = (bool)GetValue(DrawTicksPathProperty);
                 return;
 
             case "TicksPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).TicksPaint = (Paint?)GetValue(TicksPaintProperty);
+                _baseType.TicksPaint = (Paint?)GetValue(TicksPaintProperty);
                 return;
 
             case "SubticksPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SubticksPaint = (Paint?)GetValue(SubticksPaintProperty);
+                _baseType.SubticksPaint = (Paint?)GetValue(SubticksPaintProperty);
                 return;
 
             case "ZeroPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).ZeroPaint = (Paint?)GetValue(ZeroPaintProperty);
+                _baseType.ZeroPaint = (Paint?)GetValue(ZeroPaintProperty);
                 return;
 
             case "CrosshairPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairPaint = (Paint?)GetValue(CrosshairPaintProperty);
+                _baseType.CrosshairPaint = (Paint?)GetValue(CrosshairPaintProperty);
                 return;
 
             case "CrosshairLabelsPaint":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairLabelsPaint = (Paint?)GetValue(CrosshairLabelsPaintProperty);
+                _baseType.CrosshairLabelsPaint = (Paint?)GetValue(CrosshairLabelsPaintProperty);
                 return;
 
             case "CrosshairLabelsBackground":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairLabelsBackground = (LvcColor?)GetValue(CrosshairLabelsBackgroundProperty);
+                _baseType.CrosshairLabelsBackground = (LvcColor?)GetValue(CrosshairLabelsBackgroundProperty);
                 return;
 
             case "CrosshairPadding":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairPadding = (Padding)GetValue(CrosshairPaddingProperty);
+                _baseType.CrosshairPadding = (Padding)GetValue(CrosshairPaddingProperty);
                 return;
 
             case "CrosshairSnapEnabled":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).CrosshairSnapEnabled = (bool)GetValue(CrosshairSnapEnabledProperty);
+                _baseType.CrosshairSnapEnabled = (bool)GetValue(CrosshairSnapEnabledProperty);
                 return;
 
             case "AnimationsSpeed":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).AnimationsSpeed = (TimeSpan?)GetValue(AnimationsSpeedProperty);
+                _baseType.AnimationsSpeed = (TimeSpan?)GetValue(AnimationsSpeedProperty);
                 return;
 
             case "EasingFunction":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).EasingFunction = (Func<float, float>)GetValue(EasingFunctionProperty);
+                _baseType.EasingFunction = (Func<float, float>)GetValue(EasingFunctionProperty);
                 return;
 
             case "MinZoomDelta":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MinZoomDelta = (double?)GetValue(MinZoomDeltaProperty);
+                _baseType.MinZoomDelta = (double?)GetValue(MinZoomDeltaProperty);
                 return;
 
             case "BouncingDistance":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).BouncingDistance = (double)GetValue(BouncingDistanceProperty);
+                _baseType.BouncingDistance = (double)GetValue(BouncingDistanceProperty);
                 return;
 
             case "InLineNamePlacement":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).InLineNamePlacement = (bool)GetValue(InLineNamePlacementProperty);
+                _baseType.InLineNamePlacement = (bool)GetValue(InLineNamePlacementProperty);
                 return;
 
             case "SharedWith":
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).SharedWith = (IEnumerable<ICartesianAxis>?)GetValue(SharedWithProperty);
+                _baseType.SharedWith = (IEnumerable<ICartesianAxis>?)GetValue(SharedWithProperty);
                 return;
 
             case "Tag":
-                ((ChartElement)(object)_baseType).Tag = GetValue(TagProperty);
+                _baseType.Tag = GetValue(TagProperty);
                 return;
 
             case "IsVisible":
-                ((ChartElement)(object)_baseType).IsVisible = (bool)GetValue(IsVisibleProperty);
+                _baseType.IsVisible = (bool)GetValue(IsVisibleProperty);
                 return;
 
             case "MeasureStartedCommand":
@@ -1062,7 +1062,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
                 // The lambda below is never stored, so it is never removed; it stays on the engine
                 // event for the lifetime of the engine axis.
                 _setCommands.Add("MeasureStartedCommand");
-                ((CoreAxis<LabelGeometry, LineGeometry>)(object)_baseType).MeasureStarted +=
+                _baseType.MeasureStarted +=
                     (arg0, arg1) =>
                     {
                         // The command property is read when the event fires, not when it was
@@ -1083,7 +1083,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
                 // Same single-subscription rule as MeasureStartedCommand; this lambda is also
                 // never removed from the engine event.
                 _setCommands.Add("PropertyChangedCommand");
-                ((ChartElement)(object)_baseType).PropertyChanged +=
+                _baseType.PropertyChanged +=
                     (arg0, arg1) =>
                     {
                         // Built fresh on each raise from the sender and arguments the engine
