@@ -375,10 +375,10 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     Func<ChartPoint, string> ISeries.DataLabelsFormatter { get => ((ISeries)_baseType).DataLabelsFormatter; set => ((ISeries)_baseType).DataLabelsFormatter = value; }
 
     /// <inheritdoc cref="IBarSeries.DataFactory"/>
-    public DataFactory<TModel> DataFactory => ((Series<TModel, TVisual, TLabel>)_baseType).DataFactory;
+    public DataFactory<TModel> DataFactory => _baseType.DataFactory;
 
     /// <inheritdoc cref="IBarSeries.VisualStates"/>
-    public VisualStatesDictionary VisualStates => ((Series<TModel, TVisual, TLabel>)_baseType).VisualStates;
+    public VisualStatesDictionary VisualStates => _baseType.VisualStates;
 
     /// <inheritdoc cref="IChartElement.ChartElementSource"/>
     ChartElement IChartElement.ChartElementSource => ((IChartElement)_baseType).ChartElementSource;
@@ -386,47 +386,47 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     /// <summary>
     /// Gets or sets the padding between columns.
     /// </summary>
-    public double Padding { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).Padding; set => SetValue(PaddingProperty, value); }
+    public double Padding { get => _baseType.Padding; set => SetValue(PaddingProperty, value); }
 
     /// <inheritdoc cref="BarSeries{TModel, TVisual, TLabel}.MaxBarWidth"/>
-    public double MaxBarWidth { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).MaxBarWidth; set => SetValue(MaxBarWidthProperty, value); }
+    public double MaxBarWidth { get => _baseType.MaxBarWidth; set => SetValue(MaxBarWidthProperty, value); }
 
     /// <inheritdoc cref="BarSeries{TModel, TVisual, TLabel}.IgnoresBarPosition"/>
-    public bool IgnoresBarPosition { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).IgnoresBarPosition; set => SetValue(IgnoresBarPositionProperty, value); }
+    public bool IgnoresBarPosition { get => _baseType.IgnoresBarPosition; set => SetValue(IgnoresBarPositionProperty, value); }
 
     /// <inheritdoc cref="BarWithErrorSeries{TModel, TVisual, TLabel}.Rx"/>
-    public double Rx { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).Rx; set => SetValue(RxProperty, value); }
+    public double Rx { get => _baseType.Rx; set => SetValue(RxProperty, value); }
 
     /// <inheritdoc cref="BarWithErrorSeries{TModel, TVisual, TLabel}.Ry"/>
-    public double Ry { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).Ry; set => SetValue(RyProperty, value); }
+    public double Ry { get => _baseType.Ry; set => SetValue(RyProperty, value); }
 
     /// <inheritdoc cref="BarWithErrorSeries{TModel, TVisual, TLabel}.ShowError"/>
-    public bool ShowError { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).ShowError; set => SetValue(ShowErrorProperty, value); }
+    public bool ShowError { get => _baseType.ShowError; set => SetValue(ShowErrorProperty, value); }
 
     /// <inheritdoc cref="BarWithErrorSeries{TModel, TVisual, TLabel}.ErrorPaint"/>
     [TypeConverter(typeof(HexToPaintTypeConverter))]
-    public Paint ErrorPaint { get => ((BarSeries<TModel, TVisual, TLabel>)_baseType).ErrorPaint; set => SetValue(ErrorPaintProperty, value); }
+    public Paint ErrorPaint { get => _baseType.ErrorPaint; set => SetValue(ErrorPaintProperty, value); }
 
     /// <inheritdoc cref="StrokeAndFillCartesianSeries{TModel, TVisual, TLabel}.Stroke"/>
     [TypeConverter(typeof(HexToPaintTypeConverter))]
-    public Paint Stroke { get => ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Stroke; set => SetValue(StrokeProperty, value); }
+    public Paint Stroke { get => _baseType.Stroke; set => SetValue(StrokeProperty, value); }
 
     /// <inheritdoc cref="StrokeAndFillCartesianSeries{TModel, TVisual, TLabel}.Fill"/>
     [TypeConverter(typeof(HexToPaintTypeConverter))]
-    public Paint Fill { get => ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Fill; set => SetValue(FillProperty, value); }
+    public Paint Fill { get => _baseType.Fill; set => SetValue(FillProperty, value); }
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.ScalesXAt"/>
-    public int ScalesXAt { get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesXAt; set => SetValue(ScalesXAtProperty, value); }
+    public int ScalesXAt { get => _baseType.ScalesXAt; set => SetValue(ScalesXAtProperty, value); }
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.ScalesYAt"/>
-    public int ScalesYAt { get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesYAt; set => SetValue(ScalesYAtProperty, value); }
+    public int ScalesYAt { get => _baseType.ScalesYAt; set => SetValue(ScalesYAtProperty, value); }
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.DataLabelsPosition"/>
-    public DataLabelsPosition DataLabelsPosition { get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsPosition; set => SetValue(DataLabelsPositionProperty, value); }
+    public DataLabelsPosition DataLabelsPosition { get => _baseType.DataLabelsPosition; set => SetValue(DataLabelsPositionProperty, value); }
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.DataLabelsTranslate"/>
     [TypeConverter(typeof(PointTypeConverter))]
-    public LvcPoint? DataLabelsTranslate { get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsTranslate; set => SetValue(DataLabelsTranslateProperty, value); }
+    public LvcPoint? DataLabelsTranslate { get => _baseType.DataLabelsTranslate; set => SetValue(DataLabelsTranslateProperty, value); }
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.XToolTipLabelFormatter"/>
     public Func<ChartPoint, string> XToolTipLabelFormatter
@@ -435,7 +435,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
         // untyped Func<ChartPoint, string>. The cast through object makes the conversion a plain
         // run-time type check on the stored delegate. A delegate that came in through this
         // wrapper's setter is the same object that is read back here.
-        get => (Func<ChartPoint, string>)(object)((CartesianSeries<TModel, TVisual, TLabel>)_baseType).XToolTipLabelFormatter;
+        get => (Func<ChartPoint, string>)(object)_baseType.XToolTipLabelFormatter;
         set => SetValue(XToolTipLabelFormatterProperty, value);
     }
 
@@ -443,99 +443,99 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     public Func<ChartPoint, string> YToolTipLabelFormatter
     {
         // Same conversion as the X formatter getter, applied to the Y tooltip formatter.
-        get => (Func<ChartPoint, string>)(object)((CartesianSeries<TModel, TVisual, TLabel>)_baseType).YToolTipLabelFormatter;
+        get => (Func<ChartPoint, string>)(object)_baseType.YToolTipLabelFormatter;
         set => SetValue(YToolTipLabelFormatterProperty, value);
     }
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.ClippingMode"/>
-    public ClipMode ClippingMode { get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ClippingMode; set => SetValue(ClippingModeProperty, value); }
+    public ClipMode ClippingMode { get => _baseType.ClippingMode; set => SetValue(ClippingModeProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.SeriesProperties"/>
-    public SeriesProperties SeriesProperties { get => ((Series<TModel, TVisual, TLabel>)_baseType).SeriesProperties; set => SetValue(SeriesPropertiesProperty, value); }
+    public SeriesProperties SeriesProperties { get => _baseType.SeriesProperties; set => SetValue(SeriesPropertiesProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Name"/>
-    public string SeriesName { get => ((Series<TModel, TVisual, TLabel>)_baseType).Name; set => SetValue(SeriesNameProperty, value); }
+    public string SeriesName { get => _baseType.Name; set => SetValue(SeriesNameProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Values"/>
     [TypeConverter(typeof(ValuesTypeConverter))]
-    public object Values { get => ((Series<TModel, TVisual, TLabel>)_baseType).Values; set => SetValue(ValuesProperty, value); }
+    public object Values { get => _baseType.Values; set => SetValue(ValuesProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Pivot"/>
-    public double Pivot { get => ((Series<TModel, TVisual, TLabel>)_baseType).Pivot; set => SetValue(PivotProperty, value); }
+    public double Pivot { get => _baseType.Pivot; set => SetValue(PivotProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Mapping"/>
-    public Func<TModel, int, Coordinate> Mapping { get => ((Series<TModel, TVisual, TLabel>)_baseType).Mapping; set => SetValue(MappingProperty, value); }
+    public Func<TModel, int, Coordinate> Mapping { get => _baseType.Mapping; set => SetValue(MappingProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GeometrySvg"/>
-    public new string GeometrySvg { get => ((Series<TModel, TVisual, TLabel>)_baseType).GeometrySvg; set => SetValue(GeometrySvgProperty, value); }
+    public new string GeometrySvg { get => _baseType.GeometrySvg; set => SetValue(GeometrySvgProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.ZIndex"/>
-    public int ZIndex { get => ((Series<TModel, TVisual, TLabel>)_baseType).ZIndex; set => SetValue(ZIndexProperty, value); }
+    public int ZIndex { get => _baseType.ZIndex; set => SetValue(ZIndexProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsFormatter"/>
     public Func<ChartPoint, string> DataLabelsFormatter
     {
         // Same conversion through object as the tooltip formatters. The data label formatter is
         // stored on the engine with the typed chart point signature.
-        get => (Func<ChartPoint, string>)(object)((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsFormatter;
+        get => (Func<ChartPoint, string>)(object)_baseType.DataLabelsFormatter;
         set => SetValue(DataLabelsFormatterProperty, value);
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.IsHoverable"/>
-    public new bool IsHoverable { get => ((Series<TModel, TVisual, TLabel>)_baseType).IsHoverable; set => SetValue(IsHoverableProperty, value); }
+    public new bool IsHoverable { get => _baseType.IsHoverable; set => SetValue(IsHoverableProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.IsVisibleAtLegend"/>
-    public bool IsVisibleAtLegend { get => ((Series<TModel, TVisual, TLabel>)_baseType).IsVisibleAtLegend; set => SetValue(IsVisibleAtLegendProperty, value); }
+    public bool IsVisibleAtLegend { get => _baseType.IsVisibleAtLegend; set => SetValue(IsVisibleAtLegendProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataPadding"/>
     [TypeConverter(typeof(PointTypeConverter))]
-    public LvcPoint DataPadding { get => ((Series<TModel, TVisual, TLabel>)_baseType).DataPadding; set => SetValue(DataPaddingProperty, value); }
+    public LvcPoint DataPadding { get => _baseType.DataPadding; set => SetValue(DataPaddingProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.AnimationsSpeed"/>
-    public TimeSpan? AnimationsSpeed { get => ((Series<TModel, TVisual, TLabel>)_baseType).AnimationsSpeed; set => SetValue(AnimationsSpeedProperty, value); }
+    public TimeSpan? AnimationsSpeed { get => _baseType.AnimationsSpeed; set => SetValue(AnimationsSpeedProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.EasingFunction"/>
-    public Func<float, float>? EasingFunction { get => ((Series<TModel, TVisual, TLabel>)_baseType).EasingFunction; set => SetValue(EasingFunctionProperty, value); }
+    public Func<float, float>? EasingFunction { get => _baseType.EasingFunction; set => SetValue(EasingFunctionProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.MiniatureShapeSize"/>
-    public double MiniatureShapeSize { get => ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureShapeSize; set => SetValue(MiniatureShapeSizeProperty, value); }
+    public double MiniatureShapeSize { get => _baseType.MiniatureShapeSize; set => SetValue(MiniatureShapeSizeProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.MiniatureStrokeThickness"/>
-    public double MiniatureStrokeThickness { get => ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureStrokeThickness; set => SetValue(MiniatureStrokeThicknessProperty, value); }
+    public double MiniatureStrokeThickness { get => _baseType.MiniatureStrokeThickness; set => SetValue(MiniatureStrokeThicknessProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.ShowDataLabels"/>
-    public bool ShowDataLabels { get => ((Series<TModel, TVisual, TLabel>)_baseType).ShowDataLabels; set => SetValue(ShowDataLabelsProperty, value); }
+    public bool ShowDataLabels { get => _baseType.ShowDataLabels; set => SetValue(ShowDataLabelsProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsPaint"/>
     [TypeConverter(typeof(HexToPaintTypeConverter))]
-    public Paint DataLabelsPaint { get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPaint; set => SetValue(DataLabelsPaintProperty, value); }
+    public Paint DataLabelsPaint { get => _baseType.DataLabelsPaint; set => SetValue(DataLabelsPaintProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsSize"/>
-    public double DataLabelsSize { get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsSize; set => SetValue(DataLabelsSizeProperty, value); }
+    public double DataLabelsSize { get => _baseType.DataLabelsSize; set => SetValue(DataLabelsSizeProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsRotation"/>
-    public double DataLabelsRotation { get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsRotation; set => SetValue(DataLabelsRotationProperty, value); }
+    public double DataLabelsRotation { get => _baseType.DataLabelsRotation; set => SetValue(DataLabelsRotationProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsPadding"/>
     [TypeConverter(typeof(PaddingTypeConverter))]
-    public Padding DataLabelsPadding { get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPadding; set => SetValue(DataLabelsPaddingProperty, value); }
+    public Padding DataLabelsPadding { get => _baseType.DataLabelsPadding; set => SetValue(DataLabelsPaddingProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsMaxWidth"/>
-    public double DataLabelsMaxWidth { get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsMaxWidth; set => SetValue(DataLabelsMaxWidthProperty, value); }
+    public double DataLabelsMaxWidth { get => _baseType.DataLabelsMaxWidth; set => SetValue(DataLabelsMaxWidthProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Tag"/>
-    public new object Tag { get => ((Series<TModel, TVisual, TLabel>)_baseType).Tag; set => SetValue(TagProperty, value); }
+    public new object Tag { get => _baseType.Tag; set => SetValue(TagProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.IsVisible"/>
-    public new bool IsVisible { get => ((Series<TModel, TVisual, TLabel>)_baseType).IsVisible; set => SetValue(IsVisibleProperty, value); }
+    public new bool IsVisible { get => _baseType.IsVisible; set => SetValue(IsVisibleProperty, value); }
 
     /// <inheritdoc cref="IBarSeries.PointMeasured"/>
     public event Action<ChartPoint<TModel, TVisual, TLabel>> PointMeasured
     {
         // Subscriptions are stored on the engine series, not on this wrapper. The engine series
         // therefore holds the handler, and removal must go through the same path to find it.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).PointMeasured += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).PointMeasured -= value;
+        add => _baseType.PointMeasured += value;
+        remove => _baseType.PointMeasured -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.PointMeasuredCommand"/>
@@ -546,8 +546,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     {
         // Forwards to the engine series in the same way as PointMeasured. A handler added here and
         // one added through PointCreatedCommand both run on the same event.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).PointCreated += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).PointCreated -= value;
+        add => _baseType.PointCreated += value;
+        remove => _baseType.PointCreated -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.PointCreatedCommand"/>
@@ -557,8 +557,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     public event ChartPointsHandler<TModel, TVisual, TLabel> DataPointerDown
     {
         // Page handlers and the DataPointerDownCommand handler share this one engine event.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).DataPointerDown += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).DataPointerDown -= value;
+        add => _baseType.DataPointerDown += value;
+        remove => _baseType.DataPointerDown -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataPointerDownCommand"/>
@@ -568,8 +568,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     public event ChartPointHandler<TModel, TVisual, TLabel> ChartPointPointerHover
     {
         // Page handlers and the ChartPointPointerHoverCommand handler share this one engine event.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHover += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHover -= value;
+        add => _baseType.ChartPointPointerHover += value;
+        remove => _baseType.ChartPointPointerHover -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.ChartPointPointerHoverCommand"/>
@@ -580,8 +580,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     {
         // Page handlers and the ChartPointPointerHoverLostCommand handler share this one engine
         // event.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHoverLost += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHoverLost -= value;
+        add => _baseType.ChartPointPointerHoverLost += value;
+        remove => _baseType.ChartPointPointerHoverLost -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.ChartPointPointerHoverLostCommand"/>
@@ -591,8 +591,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     public event ChartPointHandler<TModel, TVisual, TLabel> ChartPointPointerDown
     {
         // Page handlers and the ChartPointPointerDownCommand handler share this one engine event.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerDown += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerDown -= value;
+        add => _baseType.ChartPointPointerDown += value;
+        remove => _baseType.ChartPointPointerDown -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.ChartPointPointerDownCommand"/>
@@ -604,49 +604,49 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
         // Subscribers hear the engine series' own property changes, not dependency property
         // changes on this wrapper. The PropertyChangedCommand handler attached in
         // MapChangeToBaseType is added to this same event.
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).PropertyChanged += value;
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).PropertyChanged -= value;
+        add => _baseType.PropertyChanged += value;
+        remove => _baseType.PropertyChanged -= value;
     }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.PropertyChangedCommand"/>
     public ICommand PropertyChangedCommand { get => (ICommand)GetValue(PropertyChangedCommandProperty); set => SetValue(PropertyChangedCommandProperty, value); }
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Invalidate"/>
-    public void Invalidate(Chart chart) => ((Series<TModel, TVisual, TLabel>)_baseType).Invalidate(chart);
+    public void Invalidate(Chart chart) => _baseType.Invalidate(chart);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GetBounds(Chart, ICartesianAxis, ICartesianAxis)"/>
     public SeriesBounds GetBounds(Chart chart, ICartesianAxis secondaryAxis, ICartesianAxis primaryAxis) =>
-        ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).GetBounds(chart, secondaryAxis, primaryAxis);
+        _baseType.GetBounds(chart, secondaryAxis, primaryAxis);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GetMiniatureGeometry(ChartPoint)"/>
-    public IDrawnElement GetMiniatureGeometry(ChartPoint point) => ((Series<TModel, TVisual, TLabel>)_baseType).GetMiniatureGeometry(point);
+    public IDrawnElement GetMiniatureGeometry(ChartPoint point) => _baseType.GetMiniatureGeometry(point);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GetPrimaryToolTipText"/>
-    public string? GetPrimaryToolTipText(ChartPoint point) => ((Series<TModel, TVisual, TLabel>)_baseType).GetPrimaryToolTipText(point);
+    public string? GetPrimaryToolTipText(ChartPoint point) => _baseType.GetPrimaryToolTipText(point);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GetSecondaryToolTipText"/>
-    public string? GetSecondaryToolTipText(ChartPoint point) => ((Series<TModel, TVisual, TLabel>)_baseType).GetSecondaryToolTipText(point);
+    public string? GetSecondaryToolTipText(ChartPoint point) => _baseType.GetSecondaryToolTipText(point);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.SoftDeleteOrDispose"/>
-    public void SoftDeleteOrDispose(IChartView chart) => ((Series<TModel, TVisual, TLabel>)_baseType).SoftDeleteOrDispose(chart);
+    public void SoftDeleteOrDispose(IChartView chart) => _baseType.SoftDeleteOrDispose(chart);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GetStackGroup"/>
-    public int GetStackGroup() => ((Series<TModel, TVisual, TLabel>)_baseType).GetStackGroup();
+    public int GetStackGroup() => _baseType.GetStackGroup();
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.RestartAnimations"/>
-    public void RestartAnimations() => ((Series<TModel, TVisual, TLabel>)_baseType).RestartAnimations();
+    public void RestartAnimations() => _baseType.RestartAnimations();
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.GetDataLabelText(ChartPoint)"/>
-    public string? GetDataLabelText(ChartPoint point) => ((Series<TModel, TVisual, TLabel>)_baseType).GetDataLabelText(point);
+    public string? GetDataLabelText(ChartPoint point) => _baseType.GetDataLabelText(point);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.RemoveFromUI(Chart)"/>
-    public void RemoveFromUI(Chart chart) => ((Series<TModel, TVisual, TLabel>)_baseType).RemoveFromUI(chart);
+    public void RemoveFromUI(Chart chart) => _baseType.RemoveFromUI(chart);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.ConvertToTypedChartPoint(ChartPoint)"/>
-    public ChartPoint<TModel, TVisual, TLabel> ConvertToTypedChartPoint(ChartPoint point) => ((Series<TModel, TVisual, TLabel>)_baseType).ConvertToTypedChartPoint(point);
+    public ChartPoint<TModel, TVisual, TLabel> ConvertToTypedChartPoint(ChartPoint point) => _baseType.ConvertToTypedChartPoint(point);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.RemoveOldPaints(IChartView)"/>
-    public void RemoveOldPaints(IChartView chart) => ((Series<TModel, TVisual, TLabel>)_baseType).RemoveOldPaints(chart);
+    public void RemoveOldPaints(IChartView chart) => _baseType.RemoveOldPaints(chart);
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Fetch(Chart)"/>
     IEnumerable<ChartPoint> ISeries.Fetch(Chart chart) => ((ISeries)_baseType).Fetch(chart);
@@ -679,70 +679,66 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
         {
             // The value-type cases in this switch unbox directly. A null held in one of these
             // properties would throw on the cast, so they must always hold a value of their
-            // registered type. The cast on _baseType names the class level through which each
-            // member is written. The getters use the same level, so a read returns what was
-            // written here.
+            // registered type.
             case nameof(Padding):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).Padding = (double)GetValue(PaddingProperty);
+                _baseType.Padding = (double)GetValue(PaddingProperty);
                 break;
             case nameof(MaxBarWidth):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).MaxBarWidth = (double)GetValue(MaxBarWidthProperty);
+                _baseType.MaxBarWidth = (double)GetValue(MaxBarWidthProperty);
                 break;
             case nameof(IgnoresBarPosition):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).IgnoresBarPosition = (bool)GetValue(IgnoresBarPositionProperty);
+                _baseType.IgnoresBarPosition = (bool)GetValue(IgnoresBarPositionProperty);
                 break;
             case nameof(Rx):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).Rx = (double)GetValue(RxProperty);
+                _baseType.Rx = (double)GetValue(RxProperty);
                 break;
             case nameof(Ry):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).Ry = (double)GetValue(RyProperty);
+                _baseType.Ry = (double)GetValue(RyProperty);
                 break;
             case nameof(ShowError):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).ShowError = (bool)GetValue(ShowErrorProperty);
+                _baseType.ShowError = (bool)GetValue(ShowErrorProperty);
                 break;
-            // The error paint is written through the same class level that the ErrorPaint getter
-            // reads from. The paint object from the store is handed over as it is.
+            // The paint object from the store is handed over as it is.
             case nameof(ErrorPaint):
-                ((BarSeries<TModel, TVisual, TLabel>)_baseType).ErrorPaint = (Paint)GetValue(ErrorPaintProperty);
+                _baseType.ErrorPaint = (Paint)GetValue(ErrorPaintProperty);
                 break;
-            // Stroke and Fill are written through the stroke-and-fill level of the hierarchy,
-            // matching their getters. Either may be null when the page clears it.
+            // Stroke and Fill may be null when the page clears them.
             case nameof(Stroke):
-                ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Stroke = (Paint)GetValue(StrokeProperty);
+                _baseType.Stroke = (Paint)GetValue(StrokeProperty);
                 break;
             case nameof(Fill):
-                ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Fill = (Paint)GetValue(FillProperty);
+                _baseType.Fill = (Paint)GetValue(FillProperty);
                 break;
             // ScalesXAt and ScalesYAt are plain integers passed through unchanged. This wrapper
             // does not check them against the number of axes the chart has.
             case nameof(ScalesXAt):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesXAt = (int)GetValue(ScalesXAtProperty);
+                _baseType.ScalesXAt = (int)GetValue(ScalesXAtProperty);
                 break;
             case nameof(ScalesYAt):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesYAt = (int)GetValue(ScalesYAtProperty);
+                _baseType.ScalesYAt = (int)GetValue(ScalesYAtProperty);
                 break;
             case nameof(DataLabelsPosition):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsPosition = (DataLabelsPosition)GetValue(DataLabelsPositionProperty);
+                _baseType.DataLabelsPosition = (DataLabelsPosition)GetValue(DataLabelsPositionProperty);
                 break;
             // The cast to LvcPoint? accepts both a boxed point and null. That matches the nullable
             // type the DataLabelsTranslate property exposes, even though the registration declares
             // LvcPoint.
             case nameof(DataLabelsTranslate):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsTranslate = (LvcPoint?)GetValue(DataLabelsTranslateProperty);
+                _baseType.DataLabelsTranslate = (LvcPoint?)GetValue(DataLabelsTranslateProperty);
                 break;
             case nameof(XToolTipLabelFormatter):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).XToolTipLabelFormatter = (Func<ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(XToolTipLabelFormatterProperty);
+                _baseType.XToolTipLabelFormatter = (Func<ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(XToolTipLabelFormatterProperty);
                 break;
             case nameof(YToolTipLabelFormatter):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).YToolTipLabelFormatter = (Func<ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(YToolTipLabelFormatterProperty);
+                _baseType.YToolTipLabelFormatter = (Func<ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(YToolTipLabelFormatterProperty);
                 break;
             case nameof(ClippingMode):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ClippingMode = (ClipMode)GetValue(ClippingModeProperty);
+                _baseType.ClippingMode = (ClipMode)GetValue(ClippingModeProperty);
                 break;
             // The page-facing SeriesName maps to the engine series' Name, which the explicit
             // ISeries.Name above reads and writes too.
             case nameof(SeriesName):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Name = (string)GetValue(SeriesNameProperty);
+                _baseType.Name = (string)GetValue(SeriesNameProperty);
                 break;
             case nameof(SeriesProperties):
                 ((IInternalSeries)_baseType).SeriesProperties = (SeriesProperties)GetValue(SeriesPropertiesProperty);
@@ -754,75 +750,75 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
                 ValuesMap(GetValue(ValuesProperty));
                 break;
             case nameof(Pivot):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Pivot = (double)GetValue(PivotProperty);
+                _baseType.Pivot = (double)GetValue(PivotProperty);
                 break;
             // The mapping delegate must match Func<TModel, int, Coordinate> exactly, because this
             // is a plain delegate cast with no conversion.
             case nameof(Mapping):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Mapping = (Func<TModel, int, Coordinate>)GetValue(MappingProperty);
+                _baseType.Mapping = (Func<TModel, int, Coordinate>)GetValue(MappingProperty);
                 break;
             case nameof(GeometrySvg):
-                ((Series<TModel, TVisual, TLabel>)_baseType).GeometrySvg = (string)GetValue(GeometrySvgProperty);
+                _baseType.GeometrySvg = (string)GetValue(GeometrySvgProperty);
                 break;
             case nameof(ZIndex):
-                ((Series<TModel, TVisual, TLabel>)_baseType).ZIndex = (int)GetValue(ZIndexProperty);
+                _baseType.ZIndex = (int)GetValue(ZIndexProperty);
                 break;
             case nameof(DataLabelsFormatter):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsFormatter = (Func<ChartPoint<TModel, TVisual, TLabel>, string>)GetValue(DataLabelsFormatterProperty);
+                _baseType.DataLabelsFormatter = (Func<ChartPoint<TModel, TVisual, TLabel>, string>)GetValue(DataLabelsFormatterProperty);
                 break;
             case nameof(IsHoverable):
-                ((Series<TModel, TVisual, TLabel>)_baseType).IsHoverable = (bool)GetValue(IsHoverableProperty);
+                _baseType.IsHoverable = (bool)GetValue(IsHoverableProperty);
                 break;
             case nameof(IsVisibleAtLegend):
-                ((Series<TModel, TVisual, TLabel>)_baseType).IsVisibleAtLegend = (bool)GetValue(IsVisibleAtLegendProperty);
+                _baseType.IsVisibleAtLegend = (bool)GetValue(IsVisibleAtLegendProperty);
                 break;
             // DataPadding is a non-nullable point on both sides. The unboxing cast requires a
             // point to be stored.
             case nameof(DataPadding):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataPadding = (LvcPoint)GetValue(DataPaddingProperty);
+                _baseType.DataPadding = (LvcPoint)GetValue(DataPaddingProperty);
                 break;
             // AnimationsSpeed and EasingFunction use nullable casts, so clearing either one passes
             // null through to the engine series.
             case nameof(AnimationsSpeed):
-                ((Series<TModel, TVisual, TLabel>)_baseType).AnimationsSpeed = (TimeSpan?)GetValue(AnimationsSpeedProperty);
+                _baseType.AnimationsSpeed = (TimeSpan?)GetValue(AnimationsSpeedProperty);
                 break;
             case nameof(EasingFunction):
-                ((Series<TModel, TVisual, TLabel>)_baseType).EasingFunction = (Func<float, float>?)GetValue(EasingFunctionProperty);
+                _baseType.EasingFunction = (Func<float, float>?)GetValue(EasingFunctionProperty);
                 break;
             case nameof(MiniatureShapeSize):
-                ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureShapeSize = (double)GetValue(MiniatureShapeSizeProperty);
+                _baseType.MiniatureShapeSize = (double)GetValue(MiniatureShapeSizeProperty);
                 break;
             case nameof(MiniatureStrokeThickness):
-                ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureStrokeThickness = (double)GetValue(MiniatureStrokeThicknessProperty);
+                _baseType.MiniatureStrokeThickness = (double)GetValue(MiniatureStrokeThicknessProperty);
                 break;
             case nameof(ShowDataLabels):
-                ((Series<TModel, TVisual, TLabel>)_baseType).ShowDataLabels = (bool)GetValue(ShowDataLabelsProperty);
+                _baseType.ShowDataLabels = (bool)GetValue(ShowDataLabelsProperty);
                 break;
             case nameof(DataLabelsPaint):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPaint = (Paint)GetValue(DataLabelsPaintProperty);
+                _baseType.DataLabelsPaint = (Paint)GetValue(DataLabelsPaintProperty);
                 break;
             case nameof(DataLabelsSize):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsSize = (double)GetValue(DataLabelsSizeProperty);
+                _baseType.DataLabelsSize = (double)GetValue(DataLabelsSizeProperty);
                 break;
             case nameof(DataLabelsRotation):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsRotation = (double)GetValue(DataLabelsRotationProperty);
+                _baseType.DataLabelsRotation = (double)GetValue(DataLabelsRotationProperty);
                 break;
             case nameof(DataLabelsPadding):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPadding = (Padding)GetValue(DataLabelsPaddingProperty);
+                _baseType.DataLabelsPadding = (Padding)GetValue(DataLabelsPaddingProperty);
                 break;
             case nameof(DataLabelsMaxWidth):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsMaxWidth = (double)GetValue(DataLabelsMaxWidthProperty);
+                _baseType.DataLabelsMaxWidth = (double)GetValue(DataLabelsMaxWidthProperty);
                 break;
             // Tag is stored as object on both sides, so no cast is needed. Any value, including
             // null, is passed through.
             case nameof(Tag):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Tag = GetValue(TagProperty);
+                _baseType.Tag = GetValue(TagProperty);
                 break;
             // IsVisible here is the engine series' visibility. This member hides the inherited
             // IsVisible, so reads and writes through the wrapper type reach the engine, not the
             // base class member.
             case nameof(IsVisible):
-                ((Series<TModel, TVisual, TLabel>)_baseType).IsVisible = (bool)GetValue(IsVisibleProperty);
+                _baseType.IsVisible = (bool)GetValue(IsVisibleProperty);
                 break;
             case nameof(PointMeasuredCommand):
                 // A command property's callback runs on every change, including a change back to
@@ -833,7 +829,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
                 // the value stays at the default.
                 if (_setCommands.Contains(nameof(PointMeasuredCommand))) break;
                 _setCommands.Add(nameof(PointMeasuredCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).PointMeasured += (c) =>
+                _baseType.PointMeasured += (c) =>
                 {
                     // The command is read when the event fires, not when the handler was attached.
                     // Replacing the command therefore takes effect without resubscribing, and
@@ -857,7 +853,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(PointCreatedCommand):
                 if (_setCommands.Contains(nameof(PointCreatedCommand))) break;
                 _setCommands.Add(nameof(PointCreatedCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).PointCreated += (c) =>
+                _baseType.PointCreated += (c) =>
                 {
                     if (PointCreatedCommand is null) return;
                     var parameter = c;
@@ -870,7 +866,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(DataPointerDownCommand):
                 if (_setCommands.Contains(nameof(DataPointerDownCommand))) break;
                 _setCommands.Add(nameof(DataPointerDownCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataPointerDown += (chart, points) =>
+                _baseType.DataPointerDown += (chart, points) =>
                 {
                     if (DataPointerDownCommand is null) return;
                     // The parameter is rebuilt on every event and is not cached, so each
@@ -885,7 +881,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(ChartPointPointerHoverCommand):
                 if (_setCommands.Contains(nameof(ChartPointPointerHoverCommand))) break;
                 _setCommands.Add(nameof(ChartPointPointerHoverCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHover += (chart, point) =>
+                _baseType.ChartPointPointerHover += (chart, point) =>
                 {
                     if (ChartPointPointerHoverCommand is null) return;
                     var parameter = CommandParameters.Create(chart, point);
@@ -898,7 +894,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(ChartPointPointerHoverLostCommand):
                 if (_setCommands.Contains(nameof(ChartPointPointerHoverLostCommand))) break;
                 _setCommands.Add(nameof(ChartPointPointerHoverLostCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHoverLost += (chart, point) =>
+                _baseType.ChartPointPointerHoverLost += (chart, point) =>
                 {
                     if (ChartPointPointerHoverLostCommand is null) return;
                     var parameter = CommandParameters.Create(chart, point);
@@ -911,7 +907,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(ChartPointPointerDownCommand):
                 if (_setCommands.Contains(nameof(ChartPointPointerDownCommand))) break;
                 _setCommands.Add(nameof(ChartPointPointerDownCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerDown += (chart, point) =>
+                _baseType.ChartPointPointerDown += (chart, point) =>
                 {
                     if (ChartPointPointerDownCommand is null) return;
                     var parameter = CommandParameters.Create(chart, point);
@@ -924,7 +920,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(PropertyChangedCommand):
                 if (_setCommands.Contains(nameof(PropertyChangedCommand))) break;
                 _setCommands.Add(nameof(PropertyChangedCommand));
-                ((Series<TModel, TVisual, TLabel>)_baseType).PropertyChanged += (sender, e) =>
+                _baseType.PropertyChanged += (sender, e) =>
                 {
                     // Because the command is read here at event time, a PropertyChangedCommand set
                     // after the first one replaces it for every later change without touching the

@@ -162,7 +162,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(Stroke),
             typeof(Paint),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).Stroke, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Stroke, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(Stroke))));
 
     /// <summary>
@@ -173,7 +173,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(Fill),
             typeof(Paint),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).Fill, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Fill, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(Fill))));
 
     /// <summary>
@@ -184,7 +184,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(ScalesXAt),
             typeof(int),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).ScalesXAt, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.ScalesXAt, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(ScalesXAt))));
 
     /// <summary>
@@ -195,7 +195,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(ScalesYAt),
             typeof(int),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).ScalesYAt, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.ScalesYAt, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(ScalesYAt))));
 
     /// <summary>
@@ -206,7 +206,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsPosition),
             typeof(DataLabelsPosition),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsPosition, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsPosition, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsPosition))));
 
     /// <summary>
@@ -217,7 +217,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsTranslate),
             typeof(LvcPoint),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsTranslate, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsTranslate, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsTranslate))));
 
     /// <summary>
@@ -228,7 +228,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(XToolTipLabelFormatter),
             typeof(Func<ChartPoint, string>),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).XToolTipLabelFormatter, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.XToolTipLabelFormatter, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(XToolTipLabelFormatter))));
 
     /// <summary>
@@ -239,7 +239,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(YToolTipLabelFormatter),
             typeof(Func<ChartPoint, string>),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).YToolTipLabelFormatter, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.YToolTipLabelFormatter, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(YToolTipLabelFormatter))));
 
     /// <summary>
@@ -250,7 +250,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(ClippingMode),
             typeof(ClipMode),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((CartesianSeries<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).ClippingMode, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.ClippingMode, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(ClippingMode))));
 
     /// <summary>
@@ -261,7 +261,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(SeriesProperties),
             typeof(SeriesProperties),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).SeriesProperties, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.SeriesProperties, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(SeriesProperties))));
 
     /// <summary>
@@ -272,7 +272,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(SeriesName),
             typeof(string),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).Name, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Name, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(SeriesName))));
 
     /// <summary>
@@ -283,7 +283,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(Values),
             typeof(object),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).Values, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Values, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(Values))));
 
     /// <summary>
@@ -294,7 +294,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(Pivot),
             typeof(double),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).Pivot, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Pivot, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(Pivot))));
 
     /// <summary>
@@ -305,7 +305,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(Mapping),
             typeof(Func<TModel, int, Coordinate>),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).Mapping, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Mapping, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(Mapping))));
 
     /// <summary>
@@ -316,7 +316,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(GeometrySvg),
             typeof(string),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).GeometrySvg, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.GeometrySvg, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(GeometrySvg))));
 
     /// <summary>
@@ -327,7 +327,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(ZIndex),
             typeof(int),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).ZIndex, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.ZIndex, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(ZIndex))));
 
     /// <summary>
@@ -338,7 +338,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsFormatter),
             typeof(Func<ChartPoint, string>),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsFormatter, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsFormatter, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsFormatter))));
 
     /// <summary>
@@ -349,7 +349,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(IsHoverable),
             typeof(bool),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).IsHoverable, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.IsHoverable, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(IsHoverable))));
 
     /// <summary>
@@ -360,7 +360,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(IsVisibleAtLegend),
             typeof(bool),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).IsVisibleAtLegend, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.IsVisibleAtLegend, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(IsVisibleAtLegend))));
 
     /// <summary>
@@ -371,7 +371,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataPadding),
             typeof(LvcPoint),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataPadding, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataPadding, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataPadding))));
 
     /// <summary>
@@ -382,7 +382,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(AnimationsSpeed),
             typeof(TimeSpan),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).AnimationsSpeed, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.AnimationsSpeed, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(AnimationsSpeed))));
 
     /// <summary>
@@ -393,7 +393,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(EasingFunction),
             typeof(Func<float, float>),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).EasingFunction, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.EasingFunction, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(EasingFunction))));
 
     /// <summary>
@@ -404,7 +404,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(MiniatureShapeSize),
             typeof(double),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).MiniatureShapeSize, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.MiniatureShapeSize, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(MiniatureShapeSize))));
 
     /// <summary>
@@ -415,7 +415,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(MiniatureStrokeThickness),
             typeof(double),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).MiniatureStrokeThickness, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.MiniatureStrokeThickness, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(MiniatureStrokeThickness))));
 
     /// <summary>
@@ -426,7 +426,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(ShowDataLabels),
             typeof(bool),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).ShowDataLabels, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.ShowDataLabels, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(ShowDataLabels))));
 
     /// <summary>
@@ -437,7 +437,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsPaint),
             typeof(Paint),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsPaint, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsPaint, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsPaint))));
 
     /// <summary>
@@ -448,7 +448,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsSize),
             typeof(double),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsSize, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsSize, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsSize))));
 
     /// <summary>
@@ -459,7 +459,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsRotation),
             typeof(double),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsRotation, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsRotation, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsRotation))));
 
     /// <summary>
@@ -470,7 +470,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsPadding),
             typeof(Padding),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsPadding, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsPadding, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsPadding))));
 
     /// <summary>
@@ -481,7 +481,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(DataLabelsMaxWidth),
             typeof(double),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((Series<TModel, TVisual, TLabel>)_defaultStackedAreaSeries).DataLabelsMaxWidth, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.DataLabelsMaxWidth, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(DataLabelsMaxWidth))));
 
     /// <summary>
@@ -492,7 +492,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(Tag),
             typeof(object),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((ChartElement)_defaultStackedAreaSeries).Tag, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.Tag, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(Tag))));
 
     /// <summary>
@@ -503,7 +503,7 @@ public class XamlStackedAreaSeries<TModel, TVisual, TLabel>
             nameof(IsVisible),
             typeof(bool),
             typeof(XamlStackedAreaSeries<TModel, TVisual, TLabel>),
-            new PropertyMetadata(((ChartElement)_defaultStackedAreaSeries).IsVisible, (o, args) =>
+            new PropertyMetadata(_defaultStackedAreaSeries.IsVisible, (o, args) =>
                 ((XamlStackedAreaSeries<TModel, TVisual, TLabel>)o).MapChangeToBaseType(nameof(IsVisible))));
 
     /// <summary>

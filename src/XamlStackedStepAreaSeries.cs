@@ -85,8 +85,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// Read-only passthroughs with no dependency property, so they cannot be set from XAML or used
     /// as binding targets.
     /// </summary>
-    public DataFactory<TModel> DataFactory => ((Series<TModel, TVisual, TLabel>)_baseType).DataFactory;
-    public VisualStatesDictionary VisualStates => ((Series<TModel, TVisual, TLabel>)_baseType).VisualStates;
+    public DataFactory<TModel> DataFactory => _baseType.DataFactory;
+    public VisualStatesDictionary VisualStates => _baseType.VisualStates;
     ChartElement IChartElement.ChartElementSource => ((IChartElement)_baseType).ChartElementSource;
     /// <summary>
     /// The getter returns the engine value, not the dependency property. It reflects the last value
@@ -96,9 +96,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public bool EnableNullSplitting 
     { 
-        // This is an upcast to the engine base class that declares the member; it does not change
-        // the object.
-        get => ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).EnableNullSplitting; 
+        get => _baseType.EnableNullSplitting; 
         set => SetValue(EnableNullSplittingProperty, value); 
     } 
     /// <summary>
@@ -116,7 +114,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double GeometrySize 
     { 
-        get => ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).GeometrySize; 
+        get => _baseType.GeometrySize; 
         set => SetValue(GeometrySizeProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty GeometrySizeProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -134,7 +132,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.HexToPaintTypeConverter))]
     public LiveChartsCore.Painting.Paint? GeometryFill 
     { 
-        get => ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).GeometryFill; 
+        get => _baseType.GeometryFill; 
         set => SetValue(GeometryFillProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty GeometryFillProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -148,7 +146,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.HexToPaintTypeConverter))]
     public LiveChartsCore.Painting.Paint? GeometryStroke 
     { 
-        get => ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).GeometryStroke; 
+        get => _baseType.GeometryStroke; 
         set => SetValue(GeometryStrokeProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty GeometryStrokeProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -162,7 +160,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.HexToPaintTypeConverter))]
     public LiveChartsCore.Painting.Paint? Stroke 
     { 
-        get => ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Stroke; 
+        get => _baseType.Stroke; 
         set => SetValue(StrokeProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty StrokeProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -176,7 +174,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.HexToPaintTypeConverter))]
     public LiveChartsCore.Painting.Paint? Fill 
     { 
-        get => ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Fill; 
+        get => _baseType.Fill; 
         set => SetValue(FillProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty FillProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -189,7 +187,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public int ScalesXAt 
     { 
-        get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesXAt; 
+        get => _baseType.ScalesXAt; 
         set => SetValue(ScalesXAtProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty ScalesXAtProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -202,7 +200,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public int ScalesYAt 
     { 
-        get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesYAt; 
+        get => _baseType.ScalesYAt; 
         set => SetValue(ScalesYAtProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty ScalesYAtProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -215,7 +213,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public LiveChartsCore.Measure.DataLabelsPosition DataLabelsPosition 
     { 
-        get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsPosition; 
+        get => _baseType.DataLabelsPosition; 
         set => SetValue(DataLabelsPositionProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsPositionProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -229,7 +227,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.PointTypeConverter))]
     public LiveChartsCore.Drawing.LvcPoint? DataLabelsTranslate 
     { 
-        get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsTranslate; 
+        get => _baseType.DataLabelsTranslate; 
         set => SetValue(DataLabelsTranslateProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsTranslateProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -242,7 +240,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public Func<ChartPoint, string>? XToolTipLabelFormatter 
     { 
-        get => (Func<ChartPoint, string>?)(object)((CartesianSeries<TModel, TVisual, TLabel>)_baseType).XToolTipLabelFormatter; 
+        get => (Func<ChartPoint, string>?)(object)_baseType.XToolTipLabelFormatter; 
         set => SetValue(XToolTipLabelFormatterProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty XToolTipLabelFormatterProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -255,7 +253,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public Func<ChartPoint, string>? YToolTipLabelFormatter 
     { 
-        get => (Func<ChartPoint, string>?)(object)((CartesianSeries<TModel, TVisual, TLabel>)_baseType).YToolTipLabelFormatter; 
+        get => (Func<ChartPoint, string>?)(object)_baseType.YToolTipLabelFormatter; 
         set => SetValue(YToolTipLabelFormatterProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty YToolTipLabelFormatterProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -268,7 +266,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public LiveChartsCore.Measure.ClipMode ClippingMode 
     { 
-        get => ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ClippingMode; 
+        get => _baseType.ClippingMode; 
         set => SetValue(ClippingModeProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty ClippingModeProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -281,7 +279,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public LiveChartsCore.Kernel.SeriesProperties SeriesProperties 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).SeriesProperties; 
+        get => _baseType.SeriesProperties; 
         set => SetValue(SeriesPropertiesProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty SeriesPropertiesProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -298,7 +296,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public string SeriesName 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).Name; 
+        get => _baseType.Name; 
         set => SetValue(SeriesNameProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty SeriesNameProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -316,7 +314,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.ValuesTypeConverter))]
     public object Values 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).Values; 
+        get => _baseType.Values; 
         set => SetValue(ValuesProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty ValuesProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -329,7 +327,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double Pivot 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).Pivot; 
+        get => _baseType.Pivot; 
         set => SetValue(PivotProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty PivotProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -342,7 +340,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public Func<TModel, int, LiveChartsCore.Kernel.Coordinate> Mapping 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).Mapping; 
+        get => _baseType.Mapping; 
         set => SetValue(MappingProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty MappingProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -355,7 +353,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public string GeometrySvg 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).GeometrySvg; 
+        get => _baseType.GeometrySvg; 
         set => SetValue(GeometrySvgProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty GeometrySvgProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -368,7 +366,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public int ZIndex 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).ZIndex; 
+        get => _baseType.ZIndex; 
         set => SetValue(ZIndexProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty ZIndexProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -381,7 +379,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public Func<ChartPoint, string>? DataLabelsFormatter 
     { 
-        get => (Func<ChartPoint, string>?)(object)((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsFormatter; 
+        get => (Func<ChartPoint, string>?)(object)_baseType.DataLabelsFormatter; 
         set => SetValue(DataLabelsFormatterProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsFormatterProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -394,7 +392,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public bool IsHoverable 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).IsHoverable; 
+        get => _baseType.IsHoverable; 
         set => SetValue(IsHoverableProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty IsHoverableProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -407,7 +405,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public bool IsVisibleAtLegend 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).IsVisibleAtLegend; 
+        get => _baseType.IsVisibleAtLegend; 
         set => SetValue(IsVisibleAtLegendProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty IsVisibleAtLegendProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -424,7 +422,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.PointTypeConverter))]
     public LiveChartsCore.Drawing.LvcPoint DataPadding 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).DataPadding; 
+        get => _baseType.DataPadding; 
         set => SetValue(DataPaddingProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataPaddingProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -437,7 +435,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public TimeSpan? AnimationsSpeed 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).AnimationsSpeed; 
+        get => _baseType.AnimationsSpeed; 
         set => SetValue(AnimationsSpeedProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty AnimationsSpeedProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -450,7 +448,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public Func<float, float> EasingFunction 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).EasingFunction; 
+        get => _baseType.EasingFunction; 
         set => SetValue(EasingFunctionProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty EasingFunctionProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -463,7 +461,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double MiniatureShapeSize 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureShapeSize; 
+        get => _baseType.MiniatureShapeSize; 
         set => SetValue(MiniatureShapeSizeProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty MiniatureShapeSizeProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -476,7 +474,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double MiniatureStrokeThickness 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureStrokeThickness; 
+        get => _baseType.MiniatureStrokeThickness; 
         set => SetValue(MiniatureStrokeThicknessProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty MiniatureStrokeThicknessProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -489,7 +487,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public bool ShowDataLabels 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).ShowDataLabels; 
+        get => _baseType.ShowDataLabels; 
         set => SetValue(ShowDataLabelsProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty ShowDataLabelsProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -503,7 +501,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.HexToPaintTypeConverter))]
     public LiveChartsCore.Painting.Paint? DataLabelsPaint 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPaint; 
+        get => _baseType.DataLabelsPaint; 
         set => SetValue(DataLabelsPaintProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsPaintProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -516,7 +514,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double DataLabelsSize 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsSize; 
+        get => _baseType.DataLabelsSize; 
         set => SetValue(DataLabelsSizeProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsSizeProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -529,7 +527,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double DataLabelsRotation 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsRotation; 
+        get => _baseType.DataLabelsRotation; 
         set => SetValue(DataLabelsRotationProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsRotationProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -546,7 +544,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     [global::System.ComponentModel.TypeConverter(typeof(global::LiveChartsCore.SkiaSharpView.TypeConverters.PaddingTypeConverter))]
     public LiveChartsCore.Drawing.Padding DataLabelsPadding 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPadding; 
+        get => _baseType.DataLabelsPadding; 
         set => SetValue(DataLabelsPaddingProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsPaddingProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -559,7 +557,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public double DataLabelsMaxWidth 
     { 
-        get => ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsMaxWidth; 
+        get => _baseType.DataLabelsMaxWidth; 
         set => SetValue(DataLabelsMaxWidthProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty DataLabelsMaxWidthProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -572,7 +570,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public object Tag 
     { 
-        get => ((ChartElement)_baseType).Tag; 
+        get => _baseType.Tag; 
         set => SetValue(TagProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty TagProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -588,7 +586,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public bool IsVisible 
     { 
-        get => ((ChartElement)_baseType).IsVisible; 
+        get => _baseType.IsVisible; 
         set => SetValue(IsVisibleProperty, value); 
     } 
     public static readonly global::Microsoft.UI.Xaml.DependencyProperty IsVisibleProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
@@ -606,8 +604,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public event Action<ChartPoint<TModel, TVisual, TLabel>> PointMeasured 
     { 
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).PointMeasured += value; 
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).PointMeasured -= value; 
+        add => _baseType.PointMeasured += value; 
+        remove => _baseType.PointMeasured -= value; 
     } 
     /// <summary>
     /// Command getters read the dependency property itself, unlike the data properties, because the
@@ -634,8 +632,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public event Action<ChartPoint<TModel, TVisual, TLabel>> PointCreated 
     { 
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).PointCreated += value; 
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).PointCreated -= value; 
+        add => _baseType.PointCreated += value; 
+        remove => _baseType.PointCreated -= value; 
     } 
     public global::System.Windows.Input.ICommand? PointCreatedCommand 
     { 
@@ -652,8 +650,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public event ChartPointsHandler<TModel, TVisual, TLabel> DataPointerDown 
     { 
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).DataPointerDown += value; 
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).DataPointerDown -= value; 
+        add => _baseType.DataPointerDown += value; 
+        remove => _baseType.DataPointerDown -= value; 
     } 
     public global::System.Windows.Input.ICommand? DataPointerDownCommand 
     { 
@@ -670,8 +668,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public event ChartPointHandler<TModel, TVisual, TLabel> ChartPointPointerHover 
     { 
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHover += value; 
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHover -= value; 
+        add => _baseType.ChartPointPointerHover += value; 
+        remove => _baseType.ChartPointPointerHover -= value; 
     } 
     public global::System.Windows.Input.ICommand? ChartPointPointerHoverCommand 
     { 
@@ -688,8 +686,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public event ChartPointHandler<TModel, TVisual, TLabel> ChartPointPointerHoverLost 
     { 
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHoverLost += value; 
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHoverLost -= value; 
+        add => _baseType.ChartPointPointerHoverLost += value; 
+        remove => _baseType.ChartPointPointerHoverLost -= value; 
     } 
     public global::System.Windows.Input.ICommand? ChartPointPointerHoverLostCommand 
     { 
@@ -706,8 +704,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         })); 
     public event ChartPointHandler<TModel, TVisual, TLabel> ChartPointPointerDown 
     { 
-        add => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerDown += value; 
-        remove => ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerDown -= value; 
+        add => _baseType.ChartPointPointerDown += value; 
+        remove => _baseType.ChartPointPointerDown -= value; 
     } 
     public global::System.Windows.Input.ICommand? ChartPointPointerDownCommand 
     { 
@@ -729,8 +727,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public event PropertyChangedEventHandler PropertyChanged 
     { 
-        add => ((ChartElement)_baseType).PropertyChanged += value; 
-        remove => ((ChartElement)_baseType).PropertyChanged -= value; 
+        add => _baseType.PropertyChanged += value; 
+        remove => _baseType.PropertyChanged -= value; 
     } 
     public global::System.Windows.Input.ICommand? PropertyChangedCommand 
     { 
@@ -751,51 +749,51 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public void Invalidate(Chart chart)
     { 
-        ((ChartElement)_baseType).Invalidate(chart);
+        _baseType.Invalidate(chart);
     }
     public IDrawnElement GetMiniatureGeometry(ChartPoint point)
     { 
-        return ((Series<TModel, TVisual, TLabel>)_baseType).GetMiniatureGeometry(point);
+        return _baseType.GetMiniatureGeometry(point);
     }
     public void SoftDeleteOrDispose(IChartView chart)
     { 
-        ((Series<TModel, TVisual, TLabel>)_baseType).SoftDeleteOrDispose(chart);
+        _baseType.SoftDeleteOrDispose(chart);
     }
     public void RemoveFromUI(Chart chart)
     { 
-        ((ChartElement)_baseType).RemoveFromUI(chart);
+        _baseType.RemoveFromUI(chart);
     }
     public SeriesBounds GetBounds(Chart chart, ICartesianAxis secondaryAxis, ICartesianAxis primaryAxis)
     { 
-        return ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).GetBounds(chart, secondaryAxis, primaryAxis);
+        return _baseType.GetBounds(chart, secondaryAxis, primaryAxis);
     }
     public string GetPrimaryToolTipText(ChartPoint point)
     { 
-        return ((Series<TModel, TVisual, TLabel>)_baseType).GetPrimaryToolTipText(point);
+        return _baseType.GetPrimaryToolTipText(point);
     }
     public string GetSecondaryToolTipText(ChartPoint point)
     { 
-        return ((Series<TModel, TVisual, TLabel>)_baseType).GetSecondaryToolTipText(point);
+        return _baseType.GetSecondaryToolTipText(point);
     }
     public int GetStackGroup()
     { 
-        return ((Series<TModel, TVisual, TLabel>)_baseType).GetStackGroup();
+        return _baseType.GetStackGroup();
     }
     public void RestartAnimations()
     { 
-        ((Series<TModel, TVisual, TLabel>)_baseType).RestartAnimations();
+        _baseType.RestartAnimations();
     }
     public string GetDataLabelText(ChartPoint point)
     { 
-        return ((Series<TModel, TVisual, TLabel>)_baseType).GetDataLabelText(point);
+        return _baseType.GetDataLabelText(point);
     }
     public ChartPoint<TModel, TVisual, TLabel> ConvertToTypedChartPoint(ChartPoint point)
     { 
-        return ((Series<TModel, TVisual, TLabel>)_baseType).ConvertToTypedChartPoint(point);
+        return _baseType.ConvertToTypedChartPoint(point);
     }
     public void RemoveOldPaints(IChartView chart)
     { 
-        ((ChartElement)_baseType).RemoveOldPaints(chart);
+        _baseType.RemoveOldPaints(chart);
     }
     /// <summary>
     /// Implemented explicitly so they stay off the element's public surface. Each one forwards
@@ -832,46 +830,46 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
         switch (propertyName)
         {
             case nameof(EnableNullSplitting):
-                ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).EnableNullSplitting = (bool)GetValue(EnableNullSplittingProperty);
+                _baseType.EnableNullSplitting = (bool)GetValue(EnableNullSplittingProperty);
                 break;
             case nameof(GeometrySize):
-                ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).GeometrySize = (double)GetValue(GeometrySizeProperty);
+                _baseType.GeometrySize = (double)GetValue(GeometrySizeProperty);
                 break;
             case nameof(GeometryFill):
-                ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).GeometryFill = (LiveChartsCore.Painting.Paint?)GetValue(GeometryFillProperty);
+                _baseType.GeometryFill = (LiveChartsCore.Painting.Paint?)GetValue(GeometryFillProperty);
                 break;
             case nameof(GeometryStroke):
-                ((CoreStepLineSeries<TModel, TVisual, TLabel, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.StepLineAreaGeometry, global::LiveChartsCore.SkiaSharpView.Drawing.Geometries.LineGeometry>)_baseType).GeometryStroke = (LiveChartsCore.Painting.Paint?)GetValue(GeometryStrokeProperty);
+                _baseType.GeometryStroke = (LiveChartsCore.Painting.Paint?)GetValue(GeometryStrokeProperty);
                 break;
             case nameof(Stroke):
-                ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Stroke = (LiveChartsCore.Painting.Paint?)GetValue(StrokeProperty);
+                _baseType.Stroke = (LiveChartsCore.Painting.Paint?)GetValue(StrokeProperty);
                 break;
             case nameof(Fill):
-                ((StrokeAndFillCartesianSeries<TModel, TVisual, TLabel>)_baseType).Fill = (LiveChartsCore.Painting.Paint?)GetValue(FillProperty);
+                _baseType.Fill = (LiveChartsCore.Painting.Paint?)GetValue(FillProperty);
                 break;
             case nameof(ScalesXAt):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesXAt = (int)GetValue(ScalesXAtProperty);
+                _baseType.ScalesXAt = (int)GetValue(ScalesXAtProperty);
                 break;
             case nameof(ScalesYAt):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ScalesYAt = (int)GetValue(ScalesYAtProperty);
+                _baseType.ScalesYAt = (int)GetValue(ScalesYAtProperty);
                 break;
             case nameof(DataLabelsPosition):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsPosition = (LiveChartsCore.Measure.DataLabelsPosition)GetValue(DataLabelsPositionProperty);
+                _baseType.DataLabelsPosition = (LiveChartsCore.Measure.DataLabelsPosition)GetValue(DataLabelsPositionProperty);
                 break;
             case nameof(DataLabelsTranslate):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).DataLabelsTranslate = (LiveChartsCore.Drawing.LvcPoint?)GetValue(DataLabelsTranslateProperty);
+                _baseType.DataLabelsTranslate = (LiveChartsCore.Drawing.LvcPoint?)GetValue(DataLabelsTranslateProperty);
                 break;
             case nameof(XToolTipLabelFormatter):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).XToolTipLabelFormatter = (global::System.Func<LiveChartsCore.Kernel.ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(XToolTipLabelFormatterProperty);
+                _baseType.XToolTipLabelFormatter = (global::System.Func<LiveChartsCore.Kernel.ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(XToolTipLabelFormatterProperty);
                 break;
             case nameof(YToolTipLabelFormatter):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).YToolTipLabelFormatter = (global::System.Func<LiveChartsCore.Kernel.ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(YToolTipLabelFormatterProperty);
+                _baseType.YToolTipLabelFormatter = (global::System.Func<LiveChartsCore.Kernel.ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(YToolTipLabelFormatterProperty);
                 break;
             case nameof(ClippingMode):
-                ((CartesianSeries<TModel, TVisual, TLabel>)_baseType).ClippingMode = (LiveChartsCore.Measure.ClipMode)GetValue(ClippingModeProperty);
+                _baseType.ClippingMode = (LiveChartsCore.Measure.ClipMode)GetValue(ClippingModeProperty);
                 break;
             case nameof(SeriesName):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Name = (string)GetValue(SeriesNameProperty);
+                _baseType.Name = (string)GetValue(SeriesNameProperty);
                 break;
             case nameof(SeriesProperties):
                 ((IInternalSeries)_baseType).SeriesProperties = (LiveChartsCore.Kernel.SeriesProperties)GetValue(SeriesPropertiesProperty);
@@ -882,64 +880,64 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 ValuesMap(GetValue(ValuesProperty));
                 break;
             case nameof(Pivot):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Pivot = (double)GetValue(PivotProperty);
+                _baseType.Pivot = (double)GetValue(PivotProperty);
                 break;
             case nameof(Mapping):
-                ((Series<TModel, TVisual, TLabel>)_baseType).Mapping = (global::System.Func<TModel, int, LiveChartsCore.Kernel.Coordinate>?)GetValue(MappingProperty);
+                _baseType.Mapping = (global::System.Func<TModel, int, LiveChartsCore.Kernel.Coordinate>?)GetValue(MappingProperty);
                 break;
             case nameof(GeometrySvg):
-                ((Series<TModel, TVisual, TLabel>)_baseType).GeometrySvg = (string?)GetValue(GeometrySvgProperty);
+                _baseType.GeometrySvg = (string?)GetValue(GeometrySvgProperty);
                 break;
             case nameof(ZIndex):
-                ((Series<TModel, TVisual, TLabel>)_baseType).ZIndex = (int)GetValue(ZIndexProperty);
+                _baseType.ZIndex = (int)GetValue(ZIndexProperty);
                 break;
             case nameof(DataLabelsFormatter):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsFormatter = (global::System.Func<LiveChartsCore.Kernel.ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(DataLabelsFormatterProperty);
+                _baseType.DataLabelsFormatter = (global::System.Func<LiveChartsCore.Kernel.ChartPoint<TModel, TVisual, TLabel>, string>?)GetValue(DataLabelsFormatterProperty);
                 break;
             case nameof(IsHoverable):
-                ((Series<TModel, TVisual, TLabel>)_baseType).IsHoverable = (bool)GetValue(IsHoverableProperty);
+                _baseType.IsHoverable = (bool)GetValue(IsHoverableProperty);
                 break;
             case nameof(IsVisibleAtLegend):
-                ((Series<TModel, TVisual, TLabel>)_baseType).IsVisibleAtLegend = (bool)GetValue(IsVisibleAtLegendProperty);
+                _baseType.IsVisibleAtLegend = (bool)GetValue(IsVisibleAtLegendProperty);
                 break;
             case nameof(DataPadding):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataPadding = (LiveChartsCore.Drawing.LvcPoint)GetValue(DataPaddingProperty);
+                _baseType.DataPadding = (LiveChartsCore.Drawing.LvcPoint)GetValue(DataPaddingProperty);
                 break;
             case nameof(AnimationsSpeed):
-                ((Series<TModel, TVisual, TLabel>)_baseType).AnimationsSpeed = (TimeSpan?)GetValue(AnimationsSpeedProperty);
+                _baseType.AnimationsSpeed = (TimeSpan?)GetValue(AnimationsSpeedProperty);
                 break;
             case nameof(EasingFunction):
-                ((Series<TModel, TVisual, TLabel>)_baseType).EasingFunction = (Func<float, float>?)GetValue(EasingFunctionProperty);
+                _baseType.EasingFunction = (Func<float, float>?)GetValue(EasingFunctionProperty);
                 break;
             case nameof(MiniatureShapeSize):
-                ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureShapeSize = (double)GetValue(MiniatureShapeSizeProperty);
+                _baseType.MiniatureShapeSize = (double)GetValue(MiniatureShapeSizeProperty);
                 break;
             case nameof(MiniatureStrokeThickness):
-                ((Series<TModel, TVisual, TLabel>)_baseType).MiniatureStrokeThickness = (double)GetValue(MiniatureStrokeThicknessProperty);
+                _baseType.MiniatureStrokeThickness = (double)GetValue(MiniatureStrokeThicknessProperty);
                 break;
             case nameof(ShowDataLabels):
-                ((Series<TModel, TVisual, TLabel>)_baseType).ShowDataLabels = (bool)GetValue(ShowDataLabelsProperty);
+                _baseType.ShowDataLabels = (bool)GetValue(ShowDataLabelsProperty);
                 break;
             case nameof(DataLabelsPaint):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPaint = (LiveChartsCore.Painting.Paint?)GetValue(DataLabelsPaintProperty);
+                _baseType.DataLabelsPaint = (LiveChartsCore.Painting.Paint?)GetValue(DataLabelsPaintProperty);
                 break;
             case nameof(DataLabelsSize):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsSize = (double)GetValue(DataLabelsSizeProperty);
+                _baseType.DataLabelsSize = (double)GetValue(DataLabelsSizeProperty);
                 break;
             case nameof(DataLabelsRotation):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsRotation = (double)GetValue(DataLabelsRotationProperty);
+                _baseType.DataLabelsRotation = (double)GetValue(DataLabelsRotationProperty);
                 break;
             case nameof(DataLabelsPadding):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsPadding = (LiveChartsCore.Drawing.Padding)GetValue(DataLabelsPaddingProperty);
+                _baseType.DataLabelsPadding = (LiveChartsCore.Drawing.Padding)GetValue(DataLabelsPaddingProperty);
                 break;
             case nameof(DataLabelsMaxWidth):
-                ((Series<TModel, TVisual, TLabel>)_baseType).DataLabelsMaxWidth = (double)GetValue(DataLabelsMaxWidthProperty);
+                _baseType.DataLabelsMaxWidth = (double)GetValue(DataLabelsMaxWidthProperty);
                 break;
             case nameof(Tag):
-                ((ChartElement)_baseType).Tag = GetValue(TagProperty);
+                _baseType.Tag = GetValue(TagProperty);
                 break;
             case nameof(IsVisible):
-                ((ChartElement)_baseType).IsVisible = (bool)GetValue(IsVisibleProperty);
+                _baseType.IsVisible = (bool)GetValue(IsVisibleProperty);
                 break;
             // Command bridge: the engine event is subscribed once per command property, and the
             // command is looked up on every event. Replacing the command needs no resubscription.
@@ -950,7 +948,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                     // Added before the handler is attached, so the check above sees the name on
                     // every later call.
                     _setCommands.Add(nameof(PointMeasuredCommand));
-                    ((Series<TModel, TVisual, TLabel>)_baseType).PointMeasured += (arg0) => {
+                    _baseType.PointMeasured += (arg0) => {
                         var parameters = arg0;
                         // The command is read from the property when the event fires instead of
                         // being captured, so the handler always uses the current command. A null
@@ -965,7 +963,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(PointCreatedCommand)))
                 {
                     _setCommands.Add(nameof(PointCreatedCommand));
-                    ((Series<TModel, TVisual, TLabel>)_baseType).PointCreated += (arg0) => {
+                    _baseType.PointCreated += (arg0) => {
                         var parameters = arg0;
                         if (PointCreatedCommand?.CanExecute(parameters) == true) PointCreatedCommand.Execute(parameters);
                     };
@@ -975,7 +973,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(DataPointerDownCommand)))
                 {
                     _setCommands.Add(nameof(DataPointerDownCommand));
-                    ((Series<TModel, TVisual, TLabel>)_baseType).DataPointerDown += (arg0, arg1) => {
+                    _baseType.DataPointerDown += (arg0, arg1) => {
                         // ICommand.Execute takes a single parameter, so the two handler arguments
                         // are combined into one value with CommandParameters.Create. The command
                         // receives that combined value, not the raw arguments.
@@ -988,7 +986,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(ChartPointPointerHoverCommand)))
                 {
                     _setCommands.Add(nameof(ChartPointPointerHoverCommand));
-                    ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHover += (arg0, arg1) => {
+                    _baseType.ChartPointPointerHover += (arg0, arg1) => {
                         var parameters = CommandParameters.Create(arg0, arg1);
                         if (ChartPointPointerHoverCommand?.CanExecute(parameters) == true) ChartPointPointerHoverCommand.Execute(parameters);
                     };
@@ -998,7 +996,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(ChartPointPointerHoverLostCommand)))
                 {
                     _setCommands.Add(nameof(ChartPointPointerHoverLostCommand));
-                    ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerHoverLost += (arg0, arg1) => {
+                    _baseType.ChartPointPointerHoverLost += (arg0, arg1) => {
                         var parameters = CommandParameters.Create(arg0, arg1);
                         if (ChartPointPointerHoverLostCommand?.CanExecute(parameters) == true) ChartPointPointerHoverLostCommand.Execute(parameters);
                     };
@@ -1008,7 +1006,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(ChartPointPointerDownCommand)))
                 {
                     _setCommands.Add(nameof(ChartPointPointerDownCommand));
-                    ((Series<TModel, TVisual, TLabel>)_baseType).ChartPointPointerDown += (arg0, arg1) => {
+                    _baseType.ChartPointPointerDown += (arg0, arg1) => {
                         var parameters = CommandParameters.Create(arg0, arg1);
                         if (ChartPointPointerDownCommand?.CanExecute(parameters) == true) ChartPointPointerDownCommand.Execute(parameters);
                     };
@@ -1018,7 +1016,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(PropertyChangedCommand)))
                 {
                     _setCommands.Add(nameof(PropertyChangedCommand));
-                    ((ChartElement)_baseType).PropertyChanged += (arg0, arg1) => {
+                    _baseType.PropertyChanged += (arg0, arg1) => {
                         // Here the two arguments are the sender and the PropertyChangedEventArgs,
                         // combined the same way as for the pointer events.
                         var parameters = CommandParameters.Create(arg0, arg1);
