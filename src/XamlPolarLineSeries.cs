@@ -717,12 +717,11 @@ public class XamlPolarLineSeries<TModel, TVisual, TLabel> : XamlSeries, IPolarLi
                     {
                         // For measured and created points, the command parameter is the typed
                         // point itself, not a pair.
-                        var parameter = point;
                         // The null check comes first so that a cleared command is skipped.
                         // CanExecute is asked before every Execute, with the same parameter.
                         if (PointMeasuredCommand is null) return;
-                        if (!PointMeasuredCommand.CanExecute(parameter)) return;
-                        PointMeasuredCommand.Execute(parameter);
+                        if (!PointMeasuredCommand.CanExecute(point)) return;
+                        PointMeasuredCommand.Execute(point);
                     };
                 }
                 break;
@@ -734,10 +733,9 @@ public class XamlPolarLineSeries<TModel, TVisual, TLabel> : XamlSeries, IPolarLi
                     // life of the instance, with the current command read when the event fires.
                     PointCreated += point =>
                     {
-                        var parameter = point;
                         if (PointCreatedCommand is null) return;
-                        if (!PointCreatedCommand.CanExecute(parameter)) return;
-                        PointCreatedCommand.Execute(parameter);
+                        if (!PointCreatedCommand.CanExecute(point)) return;
+                        PointCreatedCommand.Execute(point);
                     };
                 }
                 break;

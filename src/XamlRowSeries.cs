@@ -839,12 +839,11 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
                     // This command receives the typed chart point itself. The pointer, hover and
                     // property-change commands below get a parameter built by
                     // CommandParameters.Create instead.
-                    var parameter = c;
                     // CanExecute is asked with the same parameter object that Execute then
                     // receives. If it returns false, the event is dropped for this command and not
                     // retried.
-                    if (PointMeasuredCommand.CanExecute(parameter))
-                        PointMeasuredCommand.Execute(parameter);
+                    if (PointMeasuredCommand.CanExecute(c))
+                        PointMeasuredCommand.Execute(c);
                 };
                 break;
             // Same once-only subscription rule as PointMeasuredCommand, on the PointCreated event.
@@ -856,9 +855,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
                 _baseType.PointCreated += (c) =>
                 {
                     if (PointCreatedCommand is null) return;
-                    var parameter = c;
-                    if (PointCreatedCommand.CanExecute(parameter))
-                        PointCreatedCommand.Execute(parameter);
+                    if (PointCreatedCommand.CanExecute(c))
+                        PointCreatedCommand.Execute(c);
                 };
                 break;
             // Same once-only rule, on DataPointerDown. The parameter is built from the chart and

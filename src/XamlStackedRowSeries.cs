@@ -1184,12 +1184,11 @@ public class XamlStackedRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSer
                 // arguments through CommandParameters.Create.
                 _baseType.PointMeasured += (point) =>
                 {
-                    var parameter = point;
                     // CanExecute is checked on every firing, so a command can decline individual
                     // points by returning false. Execute is not called in that case.
-                    if (PointMeasuredCommand is null || !PointMeasuredCommand.CanExecute(parameter))
+                    if (PointMeasuredCommand is null || !PointMeasuredCommand.CanExecute(point))
                         return;
-                    PointMeasuredCommand.Execute(parameter);
+                    PointMeasuredCommand.Execute(point);
                 };
                 break;
             case nameof(PointCreatedCommand):
@@ -1201,10 +1200,9 @@ public class XamlStackedRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSer
                 // looked up on each firing, and the typed point is the parameter.
                 _baseType.PointCreated += (point) =>
                 {
-                    var parameter = point;
-                    if (PointCreatedCommand is null || !PointCreatedCommand.CanExecute(parameter))
+                    if (PointCreatedCommand is null || !PointCreatedCommand.CanExecute(point))
                         return;
-                    PointCreatedCommand.Execute(parameter);
+                    PointCreatedCommand.Execute(point);
                 };
                 break;
             case nameof(DataPointerDownCommand):

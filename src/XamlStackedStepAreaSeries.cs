@@ -949,13 +949,12 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                     // every later call.
                     _setCommands.Add(nameof(PointMeasuredCommand));
                     _baseType.PointMeasured += (arg0) => {
-                        var parameters = arg0;
                         // The command is read from the property when the event fires instead of
                         // being captured, so the handler always uses the current command. A null
                         // command makes the comparison false, so nothing runs. Execute runs only
                         // when CanExecute returns true. The parameter is the chart point the event
                         // passed.
-                        if (PointMeasuredCommand?.CanExecute(parameters) == true) PointMeasuredCommand.Execute(parameters);
+                        if (PointMeasuredCommand?.CanExecute(arg0) == true) PointMeasuredCommand.Execute(arg0);
                     };
                 }
                 break;
@@ -964,8 +963,7 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 {
                     _setCommands.Add(nameof(PointCreatedCommand));
                     _baseType.PointCreated += (arg0) => {
-                        var parameters = arg0;
-                        if (PointCreatedCommand?.CanExecute(parameters) == true) PointCreatedCommand.Execute(parameters);
+                        if (PointCreatedCommand?.CanExecute(arg0) == true) PointCreatedCommand.Execute(arg0);
                     };
                 }
                 break;
