@@ -1063,11 +1063,11 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
                 // event for the lifetime of the engine axis.
                 _setCommands.Add("MeasureStartedCommand");
                 _baseType.MeasureStarted +=
-                    (arg0, arg1) =>
+                    (chart, axis) =>
                     {
                         // The command property is read when the event fires, not when it was
                         // subscribed, so rebinding MeasureStartedCommand takes effect at once.
-                        var parameter = CommandParameters.Create(arg0,arg1);
+                        var parameter = CommandParameters.Create(chart,axis);
                         // When the command is null the comparison yields null, which is not true,
                         // so the handler returns. Clearing the command leaves the subscription in
                         // place but inert.
@@ -1084,11 +1084,11 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
                 // never removed from the engine event.
                 _setCommands.Add("PropertyChangedCommand");
                 _baseType.PropertyChanged +=
-                    (arg0, arg1) =>
+                    (sender, e) =>
                     {
                         // Built fresh on each raise from the sender and arguments the engine
                         // passes.
-                        var parameter = CommandParameters.Create(arg0,arg1);
+                        var parameter = CommandParameters.Create(sender,e);
                         // A null command returns early here too, so an unbound command costs only
                         // this check.
                         if (PropertyChangedCommand?.CanExecute(parameter) != true) return;

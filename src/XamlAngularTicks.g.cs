@@ -182,9 +182,9 @@ public partial class XamlAngularTicks : Microsoft.UI.Xaml.FrameworkElement, ICha
                     }
                     _setCommands.Add(nameof(PointerDownCommand));
 
-                    _baseType.PointerDown += (arg0, arg1) =>
+                    _baseType.PointerDown += (sender, e) =>
                     {
-                        var p = Generators.CommandParameters.Create(arg0, arg1);
+                        var p = Generators.CommandParameters.Create(sender, e);
                         if (PointerDownCommand is null || !PointerDownCommand.CanExecute(p)) return;
                         PointerDownCommand.Execute(p);
                     };
@@ -195,9 +195,9 @@ public partial class XamlAngularTicks : Microsoft.UI.Xaml.FrameworkElement, ICha
                     if (_setCommands.Contains(nameof(PropertyChangedCommand))) break;
                     _setCommands.Add(nameof(PropertyChangedCommand));
 
-                    _baseType.PropertyChanged += (arg0, arg1) =>
+                    _baseType.PropertyChanged += (sender, e) =>
                     {
-                        var p = Generators.CommandParameters.Create(arg0, arg1);
+                        var p = Generators.CommandParameters.Create(sender, e);
                         if (PropertyChangedCommand is null || !PropertyChangedCommand.CanExecute(p)) return;
                         PropertyChangedCommand.Execute(p);
                     };

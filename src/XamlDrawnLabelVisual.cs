@@ -458,11 +458,11 @@ public class XamlDrawnLabelVisual : FrameworkElement, IChartElement, INotifyProp
 
 						_setCommands.Add(nameof(PointerDownCommand));
 
-						_baseType.PointerDown += (arg0, arg1) =>
+						_baseType.PointerDown += (sender, e) =>
 						{
 							// Sender and event args are bundled into one parameter, which is given
 							// to both CanExecute and Execute.
-							var args = CommandParameters.Create(arg0, arg1);
+							var args = CommandParameters.Create(sender, e);
 							if (PointerDownCommand?.CanExecute(args) ?? false) PointerDownCommand.Execute(args);
 						};
 
@@ -475,9 +475,9 @@ public class XamlDrawnLabelVisual : FrameworkElement, IChartElement, INotifyProp
 
 						_setCommands.Add(nameof(PropertyChangedCommand));
 
-						_baseType.PropertyChanged += (arg0, arg1) =>
+						_baseType.PropertyChanged += (sender, e) =>
 						{
-							var args = CommandParameters.Create(arg0, arg1);
+							var args = CommandParameters.Create(sender, e);
 							if (PropertyChangedCommand?.CanExecute(args) ?? false) PropertyChangedCommand.Execute(args);
 						};
 

@@ -686,15 +686,15 @@ namespace LiveChartsCore.SkiaSharpView.WinUI
                     if (!_setCommands.Contains("InitializedCommand"))
                     {
                         _setCommands.Add("InitializedCommand");
-                        _baseType.Initialized += d =>
+                        _baseType.Initialized += axis =>
                         {
                             // The property is read at fire time, not captured, so a command
                             // cleared after subscription turns the handler into a no-op.
                             if (InitializedCommand is null) return;
                             // When CanExecute returns false, the event is skipped silently;
                             // nothing is queued or retried.
-                            if (!InitializedCommand.CanExecute(d)) return;
-                            InitializedCommand.Execute(d);
+                            if (!InitializedCommand.CanExecute(axis)) return;
+                            InitializedCommand.Execute(axis);
                         };
                     }
                     break;
@@ -709,10 +709,10 @@ namespace LiveChartsCore.SkiaSharpView.WinUI
                         {
                             // The parameter pairs the sender with the event args and is built
                             // before the null check, so it is created even when no command is set.
-                            var d = CommandParameters.Create<object, PropertyChangedEventArgs>(sender!, e);
+                            var parameter = CommandParameters.Create<object, PropertyChangedEventArgs>(sender!, e);
                             if (PropertyChangedCommand is null) return;
-                            if (!PropertyChangedCommand.CanExecute(d)) return;
-                            PropertyChangedCommand.Execute(d);
+                            if (!PropertyChangedCommand.CanExecute(parameter)) return;
+                            PropertyChangedCommand.Execute(parameter);
                         };
                     }
                     break;

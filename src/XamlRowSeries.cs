@@ -829,7 +829,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
                 // the value stays at the default.
                 if (_setCommands.Contains(nameof(PointMeasuredCommand))) break;
                 _setCommands.Add(nameof(PointMeasuredCommand));
-                _baseType.PointMeasured += (c) =>
+                _baseType.PointMeasured += (point) =>
                 {
                     // The command is read when the event fires, not when the handler was attached.
                     // Replacing the command therefore takes effect without resubscribing, and
@@ -842,8 +842,8 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
                     // CanExecute is asked with the same parameter object that Execute then
                     // receives. If it returns false, the event is dropped for this command and not
                     // retried.
-                    if (PointMeasuredCommand.CanExecute(c))
-                        PointMeasuredCommand.Execute(c);
+                    if (PointMeasuredCommand.CanExecute(point))
+                        PointMeasuredCommand.Execute(point);
                 };
                 break;
             // Same once-only subscription rule as PointMeasuredCommand, on the PointCreated event.
@@ -852,11 +852,11 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
             case nameof(PointCreatedCommand):
                 if (_setCommands.Contains(nameof(PointCreatedCommand))) break;
                 _setCommands.Add(nameof(PointCreatedCommand));
-                _baseType.PointCreated += (c) =>
+                _baseType.PointCreated += (point) =>
                 {
                     if (PointCreatedCommand is null) return;
-                    if (PointCreatedCommand.CanExecute(c))
-                        PointCreatedCommand.Execute(c);
+                    if (PointCreatedCommand.CanExecute(point))
+                        PointCreatedCommand.Execute(point);
                 };
                 break;
             // Same once-only rule, on DataPointerDown. The parameter is built from the chart and

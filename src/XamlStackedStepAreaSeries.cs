@@ -948,13 +948,13 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                     // Added before the handler is attached, so the check above sees the name on
                     // every later call.
                     _setCommands.Add(nameof(PointMeasuredCommand));
-                    _baseType.PointMeasured += (arg0) => {
+                    _baseType.PointMeasured += (point) => {
                         // The command is read from the property when the event fires instead of
                         // being captured, so the handler always uses the current command. A null
                         // command makes the comparison false, so nothing runs. Execute runs only
                         // when CanExecute returns true. The parameter is the chart point the event
                         // passed.
-                        if (PointMeasuredCommand?.CanExecute(arg0) == true) PointMeasuredCommand.Execute(arg0);
+                        if (PointMeasuredCommand?.CanExecute(point) == true) PointMeasuredCommand.Execute(point);
                     };
                 }
                 break;
@@ -962,8 +962,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(PointCreatedCommand)))
                 {
                     _setCommands.Add(nameof(PointCreatedCommand));
-                    _baseType.PointCreated += (arg0) => {
-                        if (PointCreatedCommand?.CanExecute(arg0) == true) PointCreatedCommand.Execute(arg0);
+                    _baseType.PointCreated += (point) => {
+                        if (PointCreatedCommand?.CanExecute(point) == true) PointCreatedCommand.Execute(point);
                     };
                 }
                 break;
@@ -971,11 +971,11 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(DataPointerDownCommand)))
                 {
                     _setCommands.Add(nameof(DataPointerDownCommand));
-                    _baseType.DataPointerDown += (arg0, arg1) => {
+                    _baseType.DataPointerDown += (chart, points) => {
                         // ICommand.Execute takes a single parameter, so the two handler arguments
                         // are combined into one value with CommandParameters.Create. The command
                         // receives that combined value, not the raw arguments.
-                        var parameters = CommandParameters.Create(arg0, arg1);
+                        var parameters = CommandParameters.Create(chart, points);
                         if (DataPointerDownCommand?.CanExecute(parameters) == true) DataPointerDownCommand.Execute(parameters);
                     };
                 }
@@ -984,8 +984,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(ChartPointPointerHoverCommand)))
                 {
                     _setCommands.Add(nameof(ChartPointPointerHoverCommand));
-                    _baseType.ChartPointPointerHover += (arg0, arg1) => {
-                        var parameters = CommandParameters.Create(arg0, arg1);
+                    _baseType.ChartPointPointerHover += (chart, point) => {
+                        var parameters = CommandParameters.Create(chart, point);
                         if (ChartPointPointerHoverCommand?.CanExecute(parameters) == true) ChartPointPointerHoverCommand.Execute(parameters);
                     };
                 }
@@ -994,8 +994,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(ChartPointPointerHoverLostCommand)))
                 {
                     _setCommands.Add(nameof(ChartPointPointerHoverLostCommand));
-                    _baseType.ChartPointPointerHoverLost += (arg0, arg1) => {
-                        var parameters = CommandParameters.Create(arg0, arg1);
+                    _baseType.ChartPointPointerHoverLost += (chart, point) => {
+                        var parameters = CommandParameters.Create(chart, point);
                         if (ChartPointPointerHoverLostCommand?.CanExecute(parameters) == true) ChartPointPointerHoverLostCommand.Execute(parameters);
                     };
                 }
@@ -1004,8 +1004,8 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(ChartPointPointerDownCommand)))
                 {
                     _setCommands.Add(nameof(ChartPointPointerDownCommand));
-                    _baseType.ChartPointPointerDown += (arg0, arg1) => {
-                        var parameters = CommandParameters.Create(arg0, arg1);
+                    _baseType.ChartPointPointerDown += (chart, point) => {
+                        var parameters = CommandParameters.Create(chart, point);
                         if (ChartPointPointerDownCommand?.CanExecute(parameters) == true) ChartPointPointerDownCommand.Execute(parameters);
                     };
                 }
@@ -1014,10 +1014,10 @@ public class XamlStackedStepAreaSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 if (!_setCommands.Contains(nameof(PropertyChangedCommand)))
                 {
                     _setCommands.Add(nameof(PropertyChangedCommand));
-                    _baseType.PropertyChanged += (arg0, arg1) => {
+                    _baseType.PropertyChanged += (sender, e) => {
                         // Here the two arguments are the sender and the PropertyChangedEventArgs,
                         // combined the same way as for the pointer events.
-                        var parameters = CommandParameters.Create(arg0, arg1);
+                        var parameters = CommandParameters.Create(sender, e);
                         if (PropertyChangedCommand?.CanExecute(parameters) == true) PropertyChangedCommand.Execute(parameters);
                     };
                 }

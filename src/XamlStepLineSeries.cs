@@ -1136,12 +1136,12 @@ public class XamlStepLineSeries<TModel, TVisual, TLabel>
                 // The lambda reads PointMeasuredCommand when the event fires rather than capturing
                 // the value that triggered this case, so it always uses the latest assigned or
                 // bound command.
-                _baseType.PointMeasured += (a) =>
+                _baseType.PointMeasured += (point) =>
                 {
                     // CanExecute receives the same argument that Execute will get. A null command
                     // or a false CanExecute skips the call without any error.
-                    if (PointMeasuredCommand is null || !PointMeasuredCommand.CanExecute(a)) return;
-                    PointMeasuredCommand.Execute(a);
+                    if (PointMeasuredCommand is null || !PointMeasuredCommand.CanExecute(point)) return;
+                    PointMeasuredCommand.Execute(point);
                 };
                 break;
             case nameof(PointCreatedCommand):
@@ -1149,10 +1149,10 @@ public class XamlStepLineSeries<TModel, TVisual, TLabel>
                 // run the command once per assignment.
                 if (_setCommands.Contains(nameof(PointCreatedCommand))) break;
                 _setCommands.Add(nameof(PointCreatedCommand));
-                _baseType.PointCreated += (a) =>
+                _baseType.PointCreated += (point) =>
                 {
-                    if (PointCreatedCommand is null || !PointCreatedCommand.CanExecute(a)) return;
-                    PointCreatedCommand.Execute(a);
+                    if (PointCreatedCommand is null || !PointCreatedCommand.CanExecute(point)) return;
+                    PointCreatedCommand.Execute(point);
                 };
                 break;
             case nameof(DataPointerDownCommand):
