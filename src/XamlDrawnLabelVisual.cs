@@ -454,7 +454,7 @@ public class XamlDrawnLabelVisual : FrameworkElement, IChartElement, INotifyProp
 					// each time it runs, so later replacements take effect, and a null command is
 					// skipped because the null-conditional check yields false.
 					case nameof(PointerDownCommand):
-						if (_setCommands!.Contains(nameof(PointerDownCommand))) break;
+						if (_setCommands.Contains(nameof(PointerDownCommand))) break;
 
 						_setCommands.Add(nameof(PointerDownCommand));
 
@@ -471,7 +471,7 @@ public class XamlDrawnLabelVisual : FrameworkElement, IChartElement, INotifyProp
 					// every property change the underlying visual raises, and the command is
 					// looked up when the change happens.
 					case nameof(PropertyChangedCommand):
-						if (_setCommands!.Contains(nameof(PropertyChangedCommand))) break;
+						if (_setCommands.Contains(nameof(PropertyChangedCommand))) break;
 
 						_setCommands.Add(nameof(PropertyChangedCommand));
 

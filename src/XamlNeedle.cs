@@ -54,7 +54,7 @@ public partial class XamlNeedle : FrameworkElement, IChartElement, INotifyProper
     }
 #pragma warning restore
 
-    void IInternalInteractable.InvokePointerDown(VisualElementEventArgs args) => ((IInternalInteractable)_baseType).InvokePointerDown(args);
+    void IInternalInteractable.InvokePointerDown(VisualElementEventArgs args) => _baseType.InvokePointerDown(args);
     /// <inheritdoc cref="VisualElement.Measure(Chart)"/>
     public LvcSize Measure(Chart chart) => _baseType.Measure(chart);
     /// <inheritdoc cref="ChartElement.Invalidate(Chart)" />

@@ -367,7 +367,7 @@ public class XamlRowSeries<TModel, TVisual, TLabel> : XamlSeries, IBarSeries, IX
     int ISeries.SeriesId { get => ((ISeries)_baseType).SeriesId; set => ((ISeries)_baseType).SeriesId = value; }
 
     /// <summary>
-    /// Gets a bool indicating whether this series requieres matching the closest point to a pointer down event.
+    /// Gets a bool indicating whether this series requires matching the closest point to a pointer down event.
     /// </summary>
     bool ISeries.RequiresFindClosestOnPointerDown => ((ISeries)_baseType).RequiresFindClosestOnPointerDown;
 

@@ -23,7 +23,6 @@ using LiveChartsCore.Generators;
 using LiveChartsCore.SkiaSharpView.WinUI;
 using LiveChartsCore.SkiaSharpView.Drawing;
 using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
-using BaseXamlSeries = global::LiveChartsCore.SkiaSharpView.WinUI.XamlSeries;
 
 /// <summary>
 /// XAML-facing wrapper around a StackedStepAreaSeries engine object. Each data property is a
