@@ -13,8 +13,7 @@ using LiveChartsCore.SkiaSharpView.TypeConverters;
 using System.ComponentModel;
 using System.Windows.Input;
 using Microsoft.UI.Xaml;
-using PM = LiveChartsCore.Painting.Paint;
-using TC = System.ComponentModel.TypeConverterAttribute;
+using LiveChartsCore.Painting;
 
 namespace LiveChartsCore.SkiaSharpView.WinUI;
 
@@ -158,7 +157,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public static readonly DependencyProperty ErrorPaintProperty =
         DependencyProperty.Register(
-            "ErrorPaint", typeof(PM),
+            "ErrorPaint", typeof(Paint),
                 typeof(XamlScatterSeries<TModel, TVisual, TLabel>),
             new PropertyMetadata(_defaultScatterSeries.ErrorPaint, (o, args) =>
             {
@@ -166,8 +165,8 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="CoreScatterSeries{TModel, TVisual, TLabel, TPathGeometry}.ErrorPaint"/>
-    [TC(typeof(HexToPaintTypeConverter))]
-    public PM? ErrorPaint
+    [TypeConverter(typeof(HexToPaintTypeConverter))]
+    public Paint? ErrorPaint
     {
         get => _baseType.ErrorPaint;
         set => SetValue(ErrorPaintProperty, value);
@@ -197,7 +196,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public static readonly DependencyProperty StrokeProperty =
         DependencyProperty.Register(
-            "Stroke", typeof(PM),
+            "Stroke", typeof(Paint),
             typeof(XamlScatterSeries<TModel, TVisual, TLabel>),
             new PropertyMetadata(_defaultScatterSeries.Stroke, (o, args) =>
             {
@@ -205,8 +204,8 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="StrokeAndFillCartesianSeries{TModel, TVisual, TLabel}.Stroke"/>
-    [TC(typeof(HexToPaintTypeConverter))]
-    public PM? Stroke
+    [TypeConverter(typeof(HexToPaintTypeConverter))]
+    public Paint? Stroke
     {
         get => _baseType.Stroke;
         set => SetValue(StrokeProperty, value);
@@ -217,7 +216,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public static readonly DependencyProperty FillProperty =
         DependencyProperty.Register(
-            "Fill", typeof(PM),
+            "Fill", typeof(Paint),
             typeof(XamlScatterSeries<TModel, TVisual, TLabel>),
             new PropertyMetadata(_defaultScatterSeries.Fill, (o, args) =>
             {
@@ -225,8 +224,8 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="StrokeAndFillCartesianSeries{TModel, TVisual, TLabel}.Fill"/>
-    [TC(typeof(HexToPaintTypeConverter))]
-    public PM? Fill
+    [TypeConverter(typeof(HexToPaintTypeConverter))]
+    public Paint? Fill
     {
         get => _baseType.Fill;
         set => SetValue(FillProperty, value);
@@ -302,7 +301,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="CartesianSeries{TModel, TVisual, TLabel}.DataLabelsTranslate"/>
-    [TC(typeof(PointTypeConverter))]
+    [TypeConverter(typeof(PointTypeConverter))]
     public LvcPoint? DataLabelsTranslate
     {
         get => _baseType.DataLabelsTranslate;
@@ -419,7 +418,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.Values"/>
-    [TC(typeof(ValuesTypeConverter))]
+    [TypeConverter(typeof(ValuesTypeConverter))]
     public object? Values
     {
         get => _baseType.Values;
@@ -572,7 +571,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataPadding"/>
-    [TC(typeof(PointTypeConverter))]
+    [TypeConverter(typeof(PointTypeConverter))]
     public LvcPoint DataPadding
     {
         get => _baseType.DataPadding;
@@ -679,7 +678,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
     /// </summary>
     public static readonly DependencyProperty DataLabelsPaintProperty =
         DependencyProperty.Register(
-            "DataLabelsPaint", typeof(PM),
+            "DataLabelsPaint", typeof(Paint),
                 typeof(XamlScatterSeries<TModel, TVisual, TLabel>),
             new PropertyMetadata(_defaultScatterSeries.DataLabelsPaint, (o, args) =>
             {
@@ -687,8 +686,8 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsPaint"/>
-    [TC(typeof(HexToPaintTypeConverter))]
-    public PM? DataLabelsPaint
+    [TypeConverter(typeof(HexToPaintTypeConverter))]
+    public Paint? DataLabelsPaint
     {
         get => _baseType.DataLabelsPaint;
         set => SetValue(DataLabelsPaintProperty, value);
@@ -745,7 +744,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
             }));
 
     /// <inheritdoc cref="Series{TModel, TVisual, TLabel}.DataLabelsPadding"/>
-    [TC(typeof(PaddingTypeConverter))]
+    [TypeConverter(typeof(PaddingTypeConverter))]
     public Padding DataLabelsPadding
     {
         get => _baseType.DataLabelsPadding;
@@ -1050,7 +1049,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 _baseType.ShowError = (bool)GetValue(ShowErrorProperty);
                 return;
             case "ErrorPaint":
-                _baseType.ErrorPaint = (PM?)GetValue(ErrorPaintProperty);
+                _baseType.ErrorPaint = (Paint?)GetValue(ErrorPaintProperty);
                 return;
             case "StackGroup":
                 // StackGroupProperty is registered as int, so GetValue yields a boxed int or null.
@@ -1058,10 +1057,10 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 _baseType.StackGroup = (int?)GetValue(StackGroupProperty);
                 return;
             case "Stroke":
-                _baseType.Stroke = (PM?)GetValue(StrokeProperty);
+                _baseType.Stroke = (Paint?)GetValue(StrokeProperty);
                 return;
             case "Fill":
-                _baseType.Fill = (PM?)GetValue(FillProperty);
+                _baseType.Fill = (Paint?)GetValue(FillProperty);
                 return;
             case "ScalesXAt":
                 _baseType.ScalesXAt = (int)GetValue(ScalesXAtProperty);
@@ -1142,7 +1141,7 @@ public partial class XamlScatterSeries<TModel, TVisual, TLabel> : XamlSeries, IS
                 _baseType.ShowDataLabels = (bool)GetValue(ShowDataLabelsProperty);
                 return;
             case "DataLabelsPaint":
-                _baseType.DataLabelsPaint = (PM?)GetValue(DataLabelsPaintProperty);
+                _baseType.DataLabelsPaint = (Paint?)GetValue(DataLabelsPaintProperty);
                 return;
             case "DataLabelsSize":
                 _baseType.DataLabelsSize = (double)GetValue(DataLabelsSizeProperty);
