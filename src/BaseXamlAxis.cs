@@ -33,7 +33,7 @@ public abstract class BaseXamlAxis<T> : FrameworkElement, ICartesianAxis, IXamlW
     {
         [typeof(Axis)] = () => new Axis(),
         [typeof(DateTimeAxis)] = () => new DateTimeAxis(TimeSpan.FromDays(1), date => date.ToString("d")),
-        [typeof(TimeSpanAxis)] = () => new TimeSpanAxis(TimeSpan.FromMilliseconds(1), date => $"{date:fff}ms"),
+        [typeof(TimeSpanAxis)] = () => new TimeSpanAxis(TimeSpan.FromMilliseconds(1), span => $"{span:fff}ms"),
         [typeof(LogarithmicAxis)] = () => new LogarithmicAxis(10)
     };
 
